@@ -5,6 +5,8 @@ using System.Threading;
 
 namespace Lansabex
 {
+    public delegate string AsyncMethodCaller(int duration, out List<BluetoothDeviceInfo> deviceInfo, RadProgressBarElement progressBar);
+
     public static class FindDevices
     {       
         /// <summary>

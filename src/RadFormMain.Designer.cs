@@ -643,6 +643,10 @@ namespace Lansabex
             this.commandBarDropDownListLead.DisplayName = "Leads";
             this.commandBarDropDownListLead.DropDownAnimationEnabled = false;
             this.commandBarDropDownListLead.DropDownSizingMode = ((Telerik.WinControls.SizingMode)((Telerik.WinControls.SizingMode.UpDown | Telerik.WinControls.SizingMode.RightBottom)));
+            this.commandBarDropDownListLead.Items.AddRange(new Telerik.WinControls.Data.ListDataItem[] {
+            new Telerik.WinControls.Data.ListDataItem("I", 0),
+            new Telerik.WinControls.Data.ListDataItem("II", 1),
+            new Telerik.WinControls.Data.ListDataItem("III", 2)});
             this.commandBarDropDownListLead.Name = "commandBarDropDownListLead";
             this.commandBarDropDownListLead.SortOrder = 1;
             // 
@@ -833,7 +837,8 @@ namespace Lansabex
             this.commandBarStripElementResult,
             this.commandBarStripElementGraphXScale,
             this.commandBarStripElementGraphSetting,
-            this.commandBarStripElementGraphXScroll});
+            this.commandBarStripElementGraphXScroll,
+            this.commandBarStripElementMetronome});
             // 
             // commandBarStripElementExecution
             // 

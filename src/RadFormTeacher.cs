@@ -115,7 +115,8 @@ namespace Lansabex
                     {
                         System.IO.File.Delete(fileName);
                     }
-                    bitmap.Save(fileName);
+                    // GDI+ takes the path as it is (no backslash mapping under Mono), so it gets the platform's separator.
+                    bitmap.Save(fileName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 }
                 saved = true;
                 Close();

@@ -146,6 +146,11 @@ namespace Lansabex
         {
             this.radListViewChecklist.BeginEdit();
         }
+
+        private void radListViewChecklist_EditorRequired(object sender, ListViewItemEditorRequiredEventArgs e)
+        {
+            e.EditorType = e.ListViewElement.CurrentColumn.Name == "Criteria" ? typeof(ListViewSpinEditor) : typeof(ListViewTextBoxEditor);
+        }
         
         private void radListViewChecklist_ItemEditing(object sender, ListViewItemEditingEventArgs e)
         {

@@ -143,6 +143,19 @@ namespace Lansabex
             radListViewScenario.BeginEdit();
         }
 
+        // Offers only the values each column allows: the int overloads give null for any other index.
+        private void radListViewScenario_EditorRequired(object sender, ListViewItemEditorRequiredEventArgs e)
+        {
+            string column = e.ListViewElement.CurrentColumn.Name;
+            ListViewDropDownListEditor editor = new ListViewDropDownListEditor();
+            for (int i = 0; i <= 120; i++)
+            {
+                string value = column == "ECG" ? ScenarioDescription.ECG(i) : column == "PULSE" ? ScenarioDescription.Pulse(i) : column == "RR" ? ScenarioDescription.RR(i) : ScenarioDescription.Pupil(i);
+                if (value != null) editor.Items.Add(value);
+            }
+            e.Editor = editor;
+        }
+
         private void radListViewScenario_ItemEdited(object sender, ListViewItemEditedEventArgs e)
         {
             // Same rebuild as UpdateList, but by cell index 0 to 3, so this relies on the column

@@ -132,6 +132,12 @@ namespace Lansabex
                 radListViewScore.CancelEdit();
         }
 
+        // Criteria, the only editable column, takes a number.
+        private void radListViewScore_EditorRequired(object sender, ListViewItemEditorRequiredEventArgs e)
+        {
+            e.EditorType = typeof(ListViewSpinEditor);
+        }
+
         // 項目準備編輯
         private void radListViewScore_ItemEditing(object sender, ListViewItemEditingEventArgs e)
         {
