@@ -20,7 +20,7 @@ namespace Lansabex
             this.save = save;
             this.bar = bar;
             timer.Tick += Timer_Tick;
-            owner.FormClosed += (s, e) => timer.Dispose();
+            owner.Disposed += (s, e) => timer.Dispose();
         }
 
         public void Begin()

@@ -1523,7 +1523,7 @@ namespace Lansabex
                         panel.Location = new Point(0, 0);
                     }
                 }
-                else if (radPanelStage.Controls.Count != 0)
+                else if (radPanelStage.Controls.Count != 0 && stagePanelList != null)
                 {
                     int divisor = 0;
                     if (stagePanelList.Length % 2 == 0)

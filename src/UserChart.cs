@@ -67,11 +67,12 @@ namespace Lansabex
             chart.SetLine(e.Graphics, 100, -1, referenceLine);
         }
 
-        // The reference-line dialog (RadFormReferenceLine) is to open here, setting ReferenceLine,
-        // once that form is in the build; the host then updates the chart.
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
+            RadFormReferenceLine form = new RadFormReferenceLine(referenceLine);
+            form.ShowDialog(this);
+            ReferenceLine = form.ReferenceLine;
             if (UserMouseClicked != null)
                 UserMouseClicked(this, e);
         }

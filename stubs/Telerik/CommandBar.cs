@@ -164,7 +164,7 @@ namespace Telerik.WinControls.UI
             set
             {
                 if (state == value) return;
-                StateChangingEventArgs a = new StateChangingEventArgs(state, value);
+                StateChangingEventArgs a = new StateChangingEventArgs();
                 ToggleStateChanging?.Invoke(this, a);
                 if (a.Cancel) return;
                 state = value;
@@ -224,12 +224,12 @@ namespace Telerik.WinControls.UI
             set
             {
                 if (value == selectedIndex) return;
-                PositionChangingCancelEventArgs a = new PositionChangingCancelEventArgs(value);
+                PositionChangingCancelEventArgs a = new PositionChangingCancelEventArgs();
                 SelectedIndexChanging?.Invoke(this, a);
                 if (a.Cancel) return;
                 selectedIndex = value;
                 OnChanged();
-                SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs(value));
+                SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs());
             }
         }
     }

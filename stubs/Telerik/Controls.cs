@@ -183,6 +183,11 @@ namespace Telerik.WinControls.UI
         public bool WordWrap { get { return box.WordWrap; } set { box.WordWrap = value; } }
         public void Clear() { box.Clear(); }
         protected override void OnGotFocus(EventArgs e) { box.Focus(); base.OnGotFocus(e); }
+        // Single line: keeps the text's height even when docked to fill, as a TextBox does.
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, width, box.PreferredHeight, specified);
+        }
     }
 
     public class RadCheckBox : RadControl
@@ -433,7 +438,7 @@ namespace Telerik.WinControls.UI
                 selectedIndex = value;
                 syncing = true;
                 try { box.SelectedIndex = value; } finally { syncing = false; }
-                SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs(value));
+                SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs());
             }
         }
     }

@@ -145,7 +145,6 @@ namespace Telerik.WinControls
     {
         private readonly RadElement owner;
         public RadItemOwnerCollection(RadElement owner) { this.owner = owner; }
-        public RadElement Owner { get { return owner; } }
         internal event EventHandler Changed;
         public void AddRange(params RadItem[] items)
         {
@@ -325,10 +324,5 @@ namespace Telerik.WinControls.UI
         public ToggleState ToggleState { get; private set; }
     }
 
-    public class StateChangingEventArgs : CancelEventArgs
-    {
-        public StateChangingEventArgs(ToggleState oldValue, ToggleState newValue) { OldValue = oldValue; NewValue = newValue; }
-        public ToggleState OldValue { get; private set; }
-        public ToggleState NewValue { get; private set; }
-    }
+    public class StateChangingEventArgs : CancelEventArgs { }
 }

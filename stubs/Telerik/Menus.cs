@@ -61,7 +61,6 @@ namespace Telerik.WinControls.UI
     public class RadMenuItem : RadItem
     {
         public RadMenuItem() { Items = new RadItemOwnerCollection(this); }
-        public RadMenuItem(string text) : this() { Text = text; }
         public RadItemOwnerCollection Items { get; private set; }
         public bool AutoToolTip { get; set; }
         public bool AutoCheckOnClick { get; set; }

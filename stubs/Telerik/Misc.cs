@@ -42,17 +42,8 @@ namespace Telerik.WinControls.UI.Data
     public delegate void PositionChangedEventHandler(object sender, PositionChangedEventArgs e);
     public delegate void PositionChangingEventHandler(object sender, PositionChangingCancelEventArgs e);
 
-    public class PositionChangedEventArgs : EventArgs
-    {
-        public PositionChangedEventArgs(int position) { Position = position; }
-        public int Position { get; private set; }
-    }
-
-    public class PositionChangingCancelEventArgs : CancelEventArgs
-    {
-        public PositionChangingCancelEventArgs(int position) { Position = position; }
-        public int Position { get; private set; }
-    }
+    public class PositionChangedEventArgs : EventArgs { }
+    public class PositionChangingCancelEventArgs : CancelEventArgs { }
 }
 
 // Imported by the program but nothing in them is used.

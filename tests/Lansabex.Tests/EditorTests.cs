@@ -12,6 +12,9 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Xunit;
 
+// The program's statics (StaticList.ROOT, the files beside the executable) and its modal windows are shared: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 // The setting editors and the student registration, each driven as a user would, reading the files they save.
 public class EditorTests
 {
@@ -53,7 +56,7 @@ public class EditorTests
         Timer timer = new Timer { Interval = 100 };
         timer.Tick += (s, e) =>
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && seen.Add(f)).ToArray())
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !f.InvokeRequired && seen.Add(f)).ToArray())
             {
                 FieldInfo text = f.GetType().GetField("msgbox_text", Any);
                 if (text != null) { messages.Add((string)text.GetValue(f)); f.Close(); }

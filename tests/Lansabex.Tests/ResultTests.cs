@@ -100,6 +100,9 @@ namespace Lansabex.Tests
         public void PreviousResult_ListsSavedResults_ShowsACheckedOne_DeletesOne_TotalsTheChecked()
         {
             string root = SaveTwoResults();
+            // As on the program's UI thread: the worker's completion comes back to this thread's message loop.
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             using (RadFormPreviousResult form = new RadFormPreviousResult())
             {
                 form.Show();
@@ -142,6 +145,7 @@ namespace Lansabex.Tests
                 Assert.False(File.Exists(file));
                 Assert.Empty(group.Nodes.First(n => n.Text == "2_Lee").Nodes);
             }
+            System.Threading.SynchronizationContext.SetSynchronizationContext(context);
             Directory.Delete(root, true);
         }
     }
