@@ -425,10 +425,10 @@ namespace Lansabex
             // 
             this.toolWindowStudent.Caption = "Student";
             this.toolWindowStudent.ControlBounds = new System.Drawing.Rectangle(1, 31, 168, 577);
-            this.toolWindowStudent.Controls.Add(this.radTextBoxSearch);
-            this.toolWindowStudent.Controls.Add(this.radLabelSearch);
-            this.toolWindowStudent.Controls.Add(this.radPanelSearch);
+            this.radPanelSearch.Controls.Add(this.radTextBoxSearch);
+            this.radPanelSearch.Controls.Add(this.radLabelSearch);
             this.toolWindowStudent.Controls.Add(this.radListViewStudent);
+            this.toolWindowStudent.Controls.Add(this.radPanelSearch);
             this.toolWindowStudent.Id = "4290dee5-4250-474b-b159-9af97caa1858";
             this.toolWindowStudent.ImageIndex = 31;
             this.toolWindowStudent.Location = new System.Drawing.Point(1, 31);

@@ -132,7 +132,7 @@ namespace Telerik.WinControls
         public System.Drawing.Text.TextRenderingHint TextRenderingHint { get; set; }
         public System.Drawing.Text.TextRenderingHint DisabledTextRenderingHint { get; set; }
 
-        // Key combinations that click this item while its form is active.
+        // Key combinations that click this item while its form is active (anywhere, if its control is on no form).
         public RadShortcutCollection Shortcuts { get { return shortcuts ?? (shortcuts = new RadShortcutCollection(this)); } }
 
         public event EventHandler Click;
@@ -232,7 +232,8 @@ namespace Telerik.WinControls
         }
     }
 
-    // Shortcuts of one item. A message filter clicks the item when its combination is pressed in its own form.
+    // Shortcuts of one item. A message filter clicks the item when its combination is pressed in its own form,
+    // or anywhere in the program when its control is on no form (taken off its panel): shortcuts are application-wide.
     public class RadShortcutCollection : Collection<RadShortcut>, IMessageFilter
     {
         private static readonly List<RadShortcutCollection> all = new List<RadShortcutCollection>();
@@ -263,12 +264,19 @@ namespace Telerik.WinControls
             Form form = target == null ? Form.ActiveForm : target.FindForm();
             RadShortcutCollection[] list;
             lock (all) { all.RemoveAll(c => { Control h = c.owner.FindHost(); return h != null && h.IsDisposed; }); list = all.ToArray(); }
-            foreach (RadShortcutCollection c in list)
+            // The latest item given a combination takes it, not one left from an earlier window.
+            for (int i = list.Length - 1; i >= 0; i--)
             {
+                RadShortcutCollection c = list[i];
                 Control host = c.owner.FindHost();
-                if (host == null || form == null || host.FindForm() != form || !c.owner.Enabled || !host.Enabled) continue;
+                if (host == null || host.FindForm() != null && host.FindForm() != form) continue;
                 foreach (RadShortcut s in c)
-                    if (s.Matches(keyData)) { c.owner.PerformClick(); return true; }
+                    if (s.Matches(keyData))
+                    {
+                        if (!c.owner.Enabled || !host.Enabled) return false;
+                        c.owner.PerformClick();
+                        return true;
+                    }
             }
             return false;
         }

@@ -24,6 +24,8 @@ namespace Telerik.WinControls
             c.MouseWheel += (s, e) => OnMouseWheel(Outer(c, e));
             c.MouseEnter += (s, e) => OnMouseEnter(e);
             c.MouseLeave += (s, e) => OnMouseLeave(e);
+            // Mono keeps the mouse captured while a button is held and sends no MouseLeave then: leaving is seen on the move.
+            c.MouseMove += (s, e) => { if (e.Button != MouseButtons.None && !c.ClientRectangle.Contains(e.Location)) OnMouseLeave(e); };
             GotFocus += (s, e) => c.Focus();
         }
 

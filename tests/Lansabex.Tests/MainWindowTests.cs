@@ -16,7 +16,7 @@ using Telerik.WinControls.UI.Docking;
 using Xunit;
 
 // The main window as Program starts it, with Manikin stand-ins on loopback: start, quit, a live session, the Bluetooth menu.
-public class MainWindowTests : IDisposable
+public partial class MainWindowTests : IDisposable
 {
     const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
     static readonly Assembly Program = typeof(StaticList).Assembly;
