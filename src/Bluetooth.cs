@@ -259,7 +259,6 @@ namespace Lansabex
                             result.TimeInfo.setTime();
                             Update(device);
                         }
-                        Application.DoEvents();
                     }
                     catch (Exception)
                     {

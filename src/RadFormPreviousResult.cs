@@ -1533,7 +1533,7 @@ namespace Lansabex
                 printDocumentResult.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
                 printDocumentResult.OriginAtMargins = false;
 
-                PaperSize paperSize = new PaperSize();
+                PaperSize paperSize = new PaperSize("A4", 827, 1169);
                 paperSize.RawKind = (int)PaperKind.A4;
                 printDocumentResult.DefaultPageSettings.PaperSize = paperSize;
 

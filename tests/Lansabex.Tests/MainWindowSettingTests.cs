@@ -35,6 +35,7 @@ public partial class MainWindowTests
     }
 
     static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+    static void Save(Form f) { Field<RadButtonElement>(f, "radButtonElementSave").PerformClick(); }
 
     // A click as the user makes it: the message loop, which hands what a handler throws to Application.ThreadException.
     void UserClick(string item)
@@ -47,6 +48,43 @@ public partial class MainWindowTests
         MethodInfo post = xplat.GetMethod("PostMessage", Any, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
         foreach (int m in new[] { 0x200, 0x201, 0x202 })
             post.Invoke(null, new object[] { menu.DropDown.Handle, Enum.ToObject(msg, m), (IntPtr)(m == 0x202 ? 0 : 1), (IntPtr)((at.Y + 5) << 16 | (at.X + 5)) });
+    }
+
+    [Fact]
+    public void Setting_EditorsSaveWhatTheNextStartUsesAndTheResultWindowsOpen()
+    {
+        string[] files = { "guidelineList.txt", "scenarioList.txt", "scoreList.txt", "checkList.txt", "RadFormPreviousResult_dockPathRoot.xml", "RadFormPreviousResult_dockPathResult.xml" };
+        try
+        {
+            Start(new[] { "0 0 0 0 100 0 0 0 1 0 0 55" });
+            Inside<RadRibbonFormGuideline>(Get<RadMenuItem>("radMenuItemGuideline"), f => { Field<GuidelineList>(f, "guidelineList").List[1].Value = new[] { 45, 55 }; Save(f); });
+            Inside<RadRibbonFormScenario>(Get<RadMenuItem>("radMenuItemScenario"), f => { Field<RadButtonElement>(f, "radButtonElementAdd").PerformClick(); Save(f); });
+            Inside<RadRibbonFormScore>(Get<RadMenuItem>("radMenuItemScore"), f => { Field<ScoreList>(f, "scoreList").List[0].Criteria = 7; Save(f); });
+            Inside<RadRibbonFormChecklist>(Get<RadMenuItem>("radMenuItemChecklist"), f =>
+            {
+                Field<RadButtonElement>(f, "radButtonElementAdd").PerformClick();
+                ListViewDataItem added = Field<RadListView>(f, "radListViewChecklist").Items.Last();
+                added["Item"] = "Call for help";
+                added["Criteria"] = 5;
+                Save(f);
+            });
+            Inside<RadRibbonFormTime>(Get<RadMenuItem>("radMenuItemTime"), f => { Field<RadSpinEditor>(f, "radSpinEditorTime").Value = 2; Save(f); });
+            Assert.Equal(50, Devices[0].Result.GuideLine.CompDepthMin);
+
+            // Start reads them all.
+            Do(Get<CommandBarToggleButton>("commandBarToggleButtonStart").PerformClick, DialogResult.Yes, () => Sent(1));
+            Assert.Equal(2, Get<PracticeTime>("practiceTime").Time);
+            Assert.All(Devices, d => Assert.Equal(45, d.Result.GuideLine.CompDepthMin));
+            Assert.Equal(3, Get<ScenarioList>("scenarioList").List.Count);
+            Assert.All(Devices, d => Assert.Equal(7, d.Result.ScoreList.List[0].Criteria));
+            Assert.All(Devices, d => Assert.Equal("Call for help", d.Result.CheckList.List.Last().Item));
+
+            Do(Get<CommandBarButton>("commandBarButtonStop").PerformClick, DialogResult.Yes, () => Sent(0) && Get<CommandBarButton>("commandBarButtonCurrentResult").Enabled);
+            Inside<RadRibbonFormResult>(Get<CommandBarButton>("commandBarButtonCurrentResult"));
+            Inside<RadFormPreviousResult>(Get<CommandBarButton>("commandBarButtonPreviousResult"));
+            Assert.Equal(new[] { Msg(21), Msg(23) }, messages.Skip(1));
+        }
+        finally { foreach (string f in files) File.Delete(Path.Combine(Application.StartupPath, f)); }
     }
 
     [Fact]

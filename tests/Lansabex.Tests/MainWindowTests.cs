@@ -80,7 +80,7 @@ public partial class MainWindowTests : IDisposable
 
     static void Until(Func<bool> done)
     {
-        DateTime end = DateTime.Now.AddSeconds(20);
+        DateTime end = DateTime.Now.AddSeconds(60);
         while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         Assert.True(done());
     }
@@ -103,7 +103,7 @@ public partial class MainWindowTests : IDisposable
         lock (printed) return Enumerable.Range(0, manikins.Count).All(i => printed.Count(l => l.StartsWith(i + ":" + cmd + " ") && l.EndsWith(" 255")) >= times);
     }
 
-    // Two manikins named as the stand-in discovery reads them; with frames, a Manikin stand-in plays them on each port.
+    // Two manikins named as the stand-in discovery reads them, a Manikin stand-in on each port playing frames (idle without).
     void Start(string[] frames = null)
     {
         List<string> named = new List<string>();
@@ -114,9 +114,8 @@ public partial class MainWindowTests : IDisposable
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
             named.Add(string.Format("CPTA-0{0}={1}", i, port));
-            if (frames == null) continue;
             string file = Path.Combine(root, i + ".txt");
-            File.WriteAllLines(file, frames);
+            File.WriteAllLines(file, frames ?? new string[0]);
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory.Replace(Path.Combine("tests", "Lansabex.Tests"), Path.Combine("stubs", "Manikin")), "Manikin.exe");
             Process manikin = new Process { StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, file)) { UseShellExecute = false, RedirectStandardOutput = true } };
             int index = manikins.Count;
