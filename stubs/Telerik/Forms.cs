@@ -1,5 +1,7 @@
 // Stand-in for Telerik UI for WinForms: the form base classes, plain System.Windows.Forms forms.
+using System;
 using System.ComponentModel;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
@@ -27,6 +29,12 @@ namespace Telerik.WinControls.UI
             typeof(Control).GetField("creator_thread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(this, System.Threading.Thread.CurrentThread);
             base.OnLoad(e);
         }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            ModalWake.After(this);
+        }
     }
 
     public class RadRibbonForm : Form, ISupportInitialize
@@ -35,5 +43,33 @@ namespace Telerik.WinControls.UI
         public bool AllowAero { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            ModalWake.After(this);
+        }
+    }
+
+    // Mono runs BeginInvoke calls and timer ticks inside its wait for the next message, and ShowDialog looks at its
+    // form again only after a message: a dialog closed from there (the intro closes itself in Shown) would wait for
+    // one, with nothing on the screen to send it. Empty messages are posted to it until its loop has ended.
+    static class ModalWake
+    {
+        static readonly Type Msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+        static readonly MethodInfo Post = Msg == null ? null : typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")
+            .GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(IntPtr), Msg, typeof(IntPtr), typeof(IntPtr) }, null);
+
+        internal static void After(Form f)
+        {
+            if (f.Visible || !f.Modal || !f.IsHandleCreated || Post == null) return;
+            Timer wake = new Timer { Interval = 50 };
+            wake.Tick += (s, e) =>
+            {
+                if (f.Modal && f.IsHandleCreated) Post.Invoke(null, new object[] { f.Handle, Enum.ToObject(Msg, 0), IntPtr.Zero, IntPtr.Zero });
+                else wake.Dispose();
+            };
+            wake.Start();
+        }
     }
 }

@@ -318,7 +318,8 @@ namespace Telerik.WinControls.UI
             ElementTree = new ListViewElementTree(this);
             HostInner(view);
             view.SelectedIndexChanged += (s, e) => { if (!sync) FromView(); };
-            view.ItemCheck += (s, e) => { if (!sync) e.NewValue = e.CurrentValue; };
+            // A click on a box toggles it natively (Mono raises no MouseClick for it): the item's state follows.
+            view.ItemChecked += (s, e) => { if (!sync && e.Item.Tag is ListViewDataItem i) i.CheckState = e.Item.Checked ? ToggleState.On : ToggleState.Off; };
             view.MouseDown += (s, e) => { CurrentColumn = ColumnAt(e.X) ?? CurrentColumn; };
             view.MouseClick += (s, e) => ItemMouse(ItemMouseClick, e);
             view.MouseDoubleClick += (s, e) => ItemMouse(ItemMouseDoubleClick, e);
