@@ -365,6 +365,7 @@ namespace Lansabex
             this.radListViewHistory.AllowColumnResize = false;
             this.radListViewHistory.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.radListViewHistory.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.radListViewHistory.ViewType = Telerik.WinControls.UI.ListViewType.DetailsView;
             // 
             // radListViewChecklist
             // 

@@ -412,7 +412,7 @@ namespace Lansabex
             // 
             // toolWindowStage
             // 
-            this.toolWindowStage.ControlBounds = new System.Drawing.Rectangle(1, 31, 440, 600);
+            this.toolWindowStage.ControlBounds = new System.Drawing.Rectangle(1, 31, 800, 600);
             this.toolWindowStage.Name = "toolWindowStage";
             this.toolWindowStage.Text = "Stage";
             this.toolWindowStage.Image = global::Lansabex.Properties.Resources.stage_panel;

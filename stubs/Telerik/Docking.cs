@@ -380,13 +380,14 @@ namespace Telerik.WinControls.UI.Docking
             order.Add(p);
         }
 
-        // A tool strip shows only while it holds a window.
+        // A tool strip shows only while it holds a window. Its splitter follows what is wanted, not Visible,
+        // which stays false until the form is shown.
         private void UpdateParts()
         {
             foreach (Control p in parts)
             {
-                if (p is ToolTabStrip) p.Visible = ((ToolTabStrip)p).Windows.Count > 0;
-                splitters[p].Visible = p.Visible;
+                bool show = !(p is ToolTabStrip) || ((ToolTabStrip)p).Windows.Count > 0;
+                p.Visible = splitters[p].Visible = show;
             }
             left.Changed();
             right.Changed();

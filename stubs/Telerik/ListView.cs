@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Telerik.WinControls.Data;
@@ -305,6 +306,27 @@ namespace Telerik.WinControls.UI
         private ListViewDataItem editItem;
         private ListViewDetailColumn editColumn;
 
+        // The program removes rows by focusing a list and sending it {DELETE} with SendKeys. Under Mono's X11 driver that
+        // key had no X key (it arrived as '.'): the Delete key's keysym is put in its table. SendKeys goes to the window
+        // named active on the X root, which only a window manager writes: a list that takes focus names its form there.
+        private static readonly Type X11 = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+        private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static;
+
+        static RadListView()
+        {
+            int[] keys = X11?.Assembly.GetType("System.Windows.Forms.X11Keyboard").GetField("nonchar_vkey_key", Hidden).GetValue(null) as int[];
+            if (keys != null && keys[(int)Keys.Delete] == 0) keys[(int)Keys.Delete] = 0xFFFF;
+        }
+
+        private static void NameActive(Form form)
+        {
+            if (X11 == null || form == null) return;
+            Func<string, object> field = name => X11.GetField(name, Hidden).GetValue(null);
+            Type mode = X11.Assembly.GetType("System.Windows.Forms.PropertyMode");
+            X11.GetMethod("XChangeProperty", Hidden, null, new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), mode, typeof(IntPtr[]), typeof(int) }, null)
+                .Invoke(null, new[] { field("DisplayHandle"), field("RootWindow"), field("_NET_ACTIVE_WINDOW"), (IntPtr)33, 32, Enum.ToObject(mode, 0), new[] { form.Handle }, 1 });
+        }
+
         public RadListView()
         {
             Items = new ListViewDataItemCollection(this);
@@ -317,6 +339,7 @@ namespace Telerik.WinControls.UI
             ListViewElement = new RadListViewElement(this);
             ElementTree = new ListViewElementTree(this);
             HostInner(view);
+            view.GotFocus += (s, e) => NameActive(FindForm());
             view.SelectedIndexChanged += (s, e) => { if (!sync) FromView(); };
             // A click on a box toggles it natively (Mono raises no MouseClick for it): the item's state follows.
             view.ItemChecked += (s, e) => { if (!sync && e.Item.Tag is ListViewDataItem i) i.CheckState = e.Item.Checked ? ToggleState.On : ToggleState.Off; };
@@ -371,8 +394,9 @@ namespace Telerik.WinControls.UI
         public event ListViewItemValidatingEventHandler ItemValidating;
         public event ListViewItemCancelEventHandler ItemRemoving;
         public event ListViewItemEditorRequiredEventHandler EditorRequired;
-        // Styling only; not raised.
+        // Raised for each shown cell of a details row when the row is filled; its colours are drawn.
         public event ListViewCellFormattingEventHandler CellFormatting;
+        // Styling only; not raised.
         public event ListViewVisualItemEventHandler VisualItemFormatting;
 
         public ListViewDataItem SelectedItem { get { return current; } set { Select(value); } }
@@ -460,6 +484,7 @@ namespace Telerik.WinControls.UI
             r.ForeColor = item.ForeColor;
             r.Font = item.Font;
             if (item is ListViewDataItemGroup) r.BackColor = SystemColors.ControlLight;
+            else if (!plain && CellFormatting != null) Format(r, item);
             if (view.CheckBoxes) r.Checked = item.CheckState == ToggleState.On;
             if (item.Image != null)
             {
@@ -468,6 +493,24 @@ namespace Telerik.WinControls.UI
                 r.ImageKey = key;
             }
             sync = s;
+        }
+
+        // Each cell takes the colours its CellFormatting handlers set; text with no colour of its own stays readable.
+        // A selected row is drawn by the list (highlight, or the control colour without focus): its text is plain.
+        private void Format(ListViewItem r, ListViewDataItem item)
+        {
+            r.UseItemStyleForSubItems = false;
+            for (int k = 0; k < shown.Count; k++)
+            {
+                ListViewCellFormattingEventArgs e = new ListViewCellFormattingEventArgs { CellElement = new DetailListViewCellElement() };
+                CellFormatting(this, e);
+                Color back = e.CellElement.BackColor.IsEmpty ? view.BackColor : e.CellElement.BackColor;
+                Color fore = selected.Contains(item) ? view.ForeColor : !e.CellElement.ForeColor.IsEmpty ? e.CellElement.ForeColor
+                    : !item.ForeColor.IsEmpty ? item.ForeColor : back.GetBrightness() < 0.5f ? Color.White : view.ForeColor;
+                r.SubItems[k].BackColor = back;
+                r.SubItems[k].ForeColor = fore;
+                if (item.Font != null) r.SubItems[k].Font = item.Font;
+            }
         }
 
         internal void OnAdded(ListViewDataItem item, bool last)
@@ -496,6 +539,7 @@ namespace Telerik.WinControls.UI
         // Makes one item (or none) the selection and raises SelectedItemChanged when it changed.
         private void Select(ListViewDataItem item)
         {
+            ListViewDataItem[] was = selected.ToArray();
             selected.Clear();
             if (item != null) selected.Add(item);
             bool changed = current != item;
@@ -509,12 +553,20 @@ namespace Telerik.WinControls.UI
                 if (view.IsHandleCreated) item.Row.EnsureVisible();
             }
             sync = false;
+            Refill(was);
             if (changed) SelectedItemChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        // Rows whose selection changed are filled again (their text colour), with the selected ones.
+        private void Refill(ListViewDataItem[] was)
+        {
+            foreach (ListViewDataItem i in was.Union(selected).ToArray()) Fill(i);
         }
 
         // Takes the selection made by the user in the shown list.
         private void FromView()
         {
+            ListViewDataItem[] was = selected.ToArray();
             selected.Clear();
             foreach (ListViewItem r in view.SelectedItems)
             {
@@ -523,6 +575,7 @@ namespace Telerik.WinControls.UI
             }
             ListViewDataItem f = view.FocusedItem?.Tag as ListViewDataItem;
             ListViewDataItem c = selected.Contains(f) ? f : selected.LastOrDefault();
+            Refill(was);
             if (c == current) return;
             current = c;
             SelectedItemChanged?.Invoke(this, EventArgs.Empty);
@@ -624,7 +677,11 @@ namespace Telerik.WinControls.UI
             Control ed = editor;
             if (ed == null) return;
             editor = null;
-            object value = ed is NumericUpDown ? (object)((NumericUpDown)ed).Value : ed.Text;
+            // A spin box's typed text: Mono's Value may not have taken it yet.
+            NumericUpDown spin = ed as NumericUpDown;
+            decimal typed;
+            object value = spin == null ? (object)ed.Text
+                : decimal.TryParse(spin.Text, out typed) ? Math.Max(spin.Minimum, Math.Min(spin.Maximum, typed)) : spin.Value;
             Controls.Remove(ed);
             if (IsHandleCreated) BeginInvoke((Action)ed.Dispose); else ed.Dispose();
             int k = Columns.IndexOf(editColumn);

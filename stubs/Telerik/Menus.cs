@@ -38,7 +38,9 @@ namespace Telerik.WinControls.UI
                 t.Available = item.Visibility == ElementVisibility.Visible;
                 if (item.Font != null) t.Font = item.Font;
                 if (!item.ForeColor.IsEmpty) t.ForeColor = item.ForeColor;
-                t.DisplayStyle = item.DisplayStyle == DisplayStyle.Image || !DrawsText(item) ? ToolStripItemDisplayStyle.Image
+                // A menu entry always shows its text: Mono sizes an image-only entry without it, then draws it over its neighbours.
+                t.DisplayStyle = t is ToolStripMenuItem ? ToolStripItemDisplayStyle.ImageAndText
+                    : item.DisplayStyle == DisplayStyle.Image || !DrawsText(item) ? ToolStripItemDisplayStyle.Image
                     : item.DisplayStyle == DisplayStyle.Text ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText;
                 CommandBarToggleButton toggle = item as CommandBarToggleButton;
                 if (toggle != null) ((ToolStripButton)t).Checked = toggle.ToggleState == Enumerations.ToggleState.On;

@@ -133,10 +133,11 @@ public class EditorTests
         Editor(list).Text = "Airway";
         Key(Editor(list), Keys.Enter);
         Click(list, list.Items[4], "Criteria");
-        ((NumericUpDown)Editor(list)).Value = 5;
+        Editor(list).Text = "5";   // typed over the new row's 0
         Key(Editor(list), Keys.Enter);
         Click(list, list.Items[0], "Category");
-        Key(list.Controls.OfType<ListView>().Single(), Keys.Delete);
+        Button(form, "radButtonElementRemove").PerformClick();   // focuses the list and sends it Delete
+        Until(() => list.Items.Count == 4);
         Button(form, "radButtonElementSave").PerformClick();
 
         List<CheckListRow> rows = Read<CheckList>(Saved("checkList.txt")).List;

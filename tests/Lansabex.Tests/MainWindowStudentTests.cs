@@ -33,6 +33,11 @@ public partial class MainWindowTests
         CallOn(stage, "OnDragDrop", new DragEventArgs(new DataObject("1_Kim"), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
         Assert.Equal("1_Kim", stage.Result.Student);
         Assert.Equal(StaticList.LINK_TEXT_COLOR, students.Items.First(i => i.Text == "1_Kim").ForeColor);
+        // The names still unassigned, painted white for the list's dark cells, can be read.
+        Get<RadTextBox>("radTextBoxSearch").Text = "";
+        students.SelectedIndex = -1;
+        ListViewItem.ListViewSubItem lee = Member<ListView>(students, "view").Items.Cast<ListViewItem>().First(i => i.Text == "2_Lee").SubItems[0];
+        Assert.NotEqual(lee.BackColor.GetBrightness() < 0.5f, lee.ForeColor.GetBrightness() < 0.5f);
 
         bool opened = false;
         OnDialog<RadRibbonFormStudent>(f => { opened = true; f.Close(); });
@@ -54,6 +59,9 @@ public partial class MainWindowTests
         ListViewDataItem item = Get<RadListView>("radListViewChecklist").Items[0];
         item.CheckState = ToggleState.On;
         Assert.Contains(device.Result.History.List, h => h.Id == 1 && h.Item == item.Text);
+        // History shows each event's time and item.
+        HistoryRow tick = device.Result.History.List.Last();
+        Assert.Contains(Member<ListView>(Get<RadListView>("radListViewHistory"), "view").Items.Cast<ListViewItem>(), r => r.Text == tick.Time() && r.SubItems[1].Text == item.Text);
         Assert.Matches(@"^[1-9]\d* / \d+$", Get<RadLabel>("radLabelChecklistResult").Text);
 
         // Filter: only manual events stay.

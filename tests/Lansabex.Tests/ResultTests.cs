@@ -113,6 +113,7 @@ namespace Lansabex.Tests
                 Select(kim).Checked = true;
                 StagePanel stage = (StagePanel)Field<ToolWindow>(form, "toolWindowStage").Controls[0];
                 Assert.Equal(30, stage.Result.Compression.CompressionData.getCount());
+                Assert.True(stage.OffsetTime() > 0);   // at the window's own size the stage has room for its curves
                 Assert.NotNull(Field<PictureBox>(form, "picResult").Image);
                 Assert.NotNull(Field<object>(Field<UserChart>(form, "userChartAccuracy"), "collection"));
                 Assert.Single(Field<RadListView>(form, "radListViewHistory").Items);
