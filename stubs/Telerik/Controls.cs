@@ -149,7 +149,15 @@ namespace Telerik.WinControls.UI
         public TextImageRelation TextImageRelation { get; set; }
         protected override void OnTextChanged(EventArgs e) { Refit(); base.OnTextChanged(e); }
         protected override void OnFontChanged(EventArgs e) { Refit(); base.OnFontChanged(e); }
-        private void Refit() { Invalidate(); if (AutoSize) SetBounds(0, 0, 0, 0, BoundsSpecified.Size); }
+        // A label anchored to the right alone keeps its right edge as it fits its text, and grows to the left.
+        private void Refit()
+        {
+            Invalidate();
+            if (!AutoSize) return;
+            int right = Right;
+            SetBounds(0, 0, 0, 0, BoundsSpecified.Size);
+            if ((Anchor & (AnchorStyles.Left | AnchorStyles.Right)) == AnchorStyles.Right) Left = right - Width;
+        }
         public override Size GetPreferredSize(Size proposedSize) { return Draw.Measure(Image, Text, Font); }
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
         {

@@ -254,11 +254,42 @@ namespace Telerik.WinControls.UI.Docking
         }
     }
 
+    // Dragging moves the edge of the strip beside it, leaving the document at least 25 pixels. (Mono's Splitter counts
+    // hidden strips in its limits and finds the control it moves only on its own layout.)
+    internal class DockSplitter : Control
+    {
+        private readonly Control part;
+        private int from;
+
+        public DockSplitter(Control part, DockStyle side)
+        {
+            this.part = part;
+            Dock = side;
+            Width = 4;
+            Cursor = Cursors.VSplit;
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            from = e.X;
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (e.Button != MouseButtons.Left) return;
+            int room = 0;
+            foreach (Control c in Parent.Controls) if (c.Dock == DockStyle.Fill && c.Visible) room = c.Width - 25;
+            part.Width = Math.Max(25, part.Width + Math.Min(room, Dock == DockStyle.Right ? from - e.X : e.X - from));
+        }
+    }
+
     public class RadDock : RadControl
     {
         private readonly List<DockWindow> windows = new List<DockWindow>();
         private readonly List<Control> parts = new List<Control>();
-        private readonly Dictionary<Control, Splitter> splitters = new Dictionary<Control, Splitter>();
+        private readonly Dictionary<Control, DockSplitter> splitters = new Dictionary<Control, DockSplitter>();
         private readonly Dictionary<Type, object> services = new Dictionary<Type, object>();
         private readonly AutoHideBar left, right;
         private readonly Panel popup = new Panel { BorderStyle = BorderStyle.FixedSingle };
@@ -373,7 +404,7 @@ namespace Telerik.WinControls.UI.Docking
                 foreach (DockWindow w in ((DockTabStrip)p).Windows) width = Math.Max(width, w.ControlBounds.Width);
             p.Dock = side;
             p.Width = width;
-            Splitter sp = new Splitter { Dock = side, Width = 4 };
+            DockSplitter sp = new DockSplitter(p, side);
             splitters[p] = sp;
             parts.Add(p);
             order.Add(sp);
@@ -415,7 +446,7 @@ namespace Telerik.WinControls.UI.Docking
                 Form f = w.floatForm;
                 w.floatForm = null;
                 f.Controls.Remove(w);
-                if (!f.IsDisposed) f.Close();
+                f.Dispose();
             }
             if (popupWindow == w) HidePopup();
             left.Windows.Remove(w);
@@ -433,6 +464,7 @@ namespace Telerik.WinControls.UI.Docking
             DockStateChanged?.Invoke(this, new DockWindowEventArgs(w));
         }
 
+        // The floating form takes the window's floating size, else the size it was designed with.
         private void Float(DockWindow w)
         {
             Form o = FindForm();
@@ -440,7 +472,7 @@ namespace Telerik.WinControls.UI.Docking
             {
                 Text = w.Text, FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false,
                 StartPosition = FormStartPosition.Manual, Location = Cursor.Position, Owner = o,
-                ClientSize = w.DefaultFloatingSize.IsEmpty ? new Size(300, 200) : w.DefaultFloatingSize
+                ClientSize = !w.DefaultFloatingSize.IsEmpty ? w.DefaultFloatingSize : !w.ControlBounds.IsEmpty ? w.ControlBounds.Size : new Size(300, 200)
             };
             w.Dock = DockStyle.Fill;
             w.Visible = true;
@@ -453,6 +485,15 @@ namespace Telerik.WinControls.UI.Docking
                 f.Controls.Remove(w);
                 if (e.CloseReason == CloseReason.UserClosing) { w.floatForm = null; Close(w); }
             };
+            // A window manager may stack the owner above it (openbox does when the owner is modal): it stays on top
+            // while its owner is the active window.
+            if (o != null)
+            {
+                EventHandler above = delegate { f.TopMost = true; }, below = delegate { f.TopMost = false; };
+                o.Activated += above;
+                o.Deactivate += below;
+                f.Disposed += delegate { o.Activated -= above; o.Deactivate -= below; };
+            }
             if (o == null || o.Visible) { f.Show(); return; }
             EventHandler shown = null;
             shown = delegate { if (!o.Visible) return; o.VisibleChanged -= shown; if (w.floatForm == f) f.Show(); };

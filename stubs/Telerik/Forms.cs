@@ -35,6 +35,24 @@ namespace Telerik.WinControls.UI
             base.OnVisibleChanged(e);
             ModalWake.After(this);
         }
+
+        // Mono's ShowDialog ends on a look at its form after a message, which needs the form's window, or on the quit
+        // message that destroying the window posts, which a DoEvents running before the dialog's loop takes first (the
+        // intro disposes itself in FormClosing, and may be closed inside the main window's DoEvents). A dialog disposed
+        // inside its loop is hidden as any closing dialog, and disposed once ShowDialog has destroyed its window.
+        private bool disposeAfterDialog;
+
+        protected override void Dispose(bool disposing)
+        {
+            disposeAfterDialog = disposing && Modal;
+            if (!disposeAfterDialog) base.Dispose(disposing);
+        }
+
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            base.OnHandleDestroyed(e);
+            if (disposeAfterDialog) Dispose();
+        }
     }
 
     public class RadRibbonForm : Form, ISupportInitialize

@@ -30,6 +30,34 @@ namespace Telerik.WinControls
             GotFocus += (s, e) => c.Focus();
         }
 
+        // The program removes rows by focusing a list or grid and sending it {DELETE} with SendKeys. Under Mono's X11
+        // driver that key had no X key (it arrived as '.'): the Delete key's keysym is put in its table. SendKeys goes to
+        // the window named active on the X root, which only a window manager writes: where none names a window, the
+        // control's form is named there when the program focuses it, until the messages queued meanwhile have run (Mono
+        // takes that name for the active form too: it would refuse to close a dialog over it, and centre dialogs on it).
+        private static readonly Type X11 = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+        private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static;
+
+        static RadControl()
+        {
+            int[] keys = X11?.Assembly.GetType("System.Windows.Forms.X11Keyboard").GetField("nonchar_vkey_key", Hidden).GetValue(null) as int[];
+            if (keys != null && keys[(int)Keys.Delete] == 0) keys[(int)Keys.Delete] = 0xFFFF;
+        }
+
+        public new bool Focus()
+        {
+            Form form = FindForm();
+            if (X11 != null && form != null && (IntPtr)X11.Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("GetActive", Hidden).Invoke(null, null) == IntPtr.Zero)
+            {
+                Func<string, object> field = name => X11.GetField(name, Hidden).GetValue(null);
+                Type mode = X11.Assembly.GetType("System.Windows.Forms.PropertyMode");
+                X11.GetMethod("XChangeProperty", Hidden, null, new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), mode, typeof(IntPtr[]), typeof(int) }, null)
+                    .Invoke(null, new[] { field("DisplayHandle"), field("RootWindow"), field("_NET_ACTIVE_WINDOW"), (IntPtr)33, 32, Enum.ToObject(mode, 0), new[] { form.Handle }, 1 });
+                form.BeginInvoke((MethodInvoker)(() => X11.GetMethod("XDeleteProperty", Hidden).Invoke(null, new[] { field("DisplayHandle"), field("RootWindow"), field("_NET_ACTIVE_WINDOW") })));
+            }
+            return base.Focus();
+        }
+
         private MouseEventArgs Outer(Control c, MouseEventArgs e)
         {
             Point p = PointToClient(c.PointToScreen(e.Location));
@@ -306,27 +334,6 @@ namespace Telerik.WinControls.UI
         private ListViewDataItem editItem;
         private ListViewDetailColumn editColumn;
 
-        // The program removes rows by focusing a list and sending it {DELETE} with SendKeys. Under Mono's X11 driver that
-        // key had no X key (it arrived as '.'): the Delete key's keysym is put in its table. SendKeys goes to the window
-        // named active on the X root, which only a window manager writes: a list that takes focus names its form there.
-        private static readonly Type X11 = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11");
-        private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static;
-
-        static RadListView()
-        {
-            int[] keys = X11?.Assembly.GetType("System.Windows.Forms.X11Keyboard").GetField("nonchar_vkey_key", Hidden).GetValue(null) as int[];
-            if (keys != null && keys[(int)Keys.Delete] == 0) keys[(int)Keys.Delete] = 0xFFFF;
-        }
-
-        private static void NameActive(Form form)
-        {
-            if (X11 == null || form == null) return;
-            Func<string, object> field = name => X11.GetField(name, Hidden).GetValue(null);
-            Type mode = X11.Assembly.GetType("System.Windows.Forms.PropertyMode");
-            X11.GetMethod("XChangeProperty", Hidden, null, new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), mode, typeof(IntPtr[]), typeof(int) }, null)
-                .Invoke(null, new[] { field("DisplayHandle"), field("RootWindow"), field("_NET_ACTIVE_WINDOW"), (IntPtr)33, 32, Enum.ToObject(mode, 0), new[] { form.Handle }, 1 });
-        }
-
         public RadListView()
         {
             Items = new ListViewDataItemCollection(this);
@@ -339,7 +346,6 @@ namespace Telerik.WinControls.UI
             ListViewElement = new RadListViewElement(this);
             ElementTree = new ListViewElementTree(this);
             HostInner(view);
-            view.GotFocus += (s, e) => NameActive(FindForm());
             view.SelectedIndexChanged += (s, e) => { if (!sync) FromView(); };
             // A click on a box toggles it natively (Mono raises no MouseClick for it): the item's state follows.
             view.ItemChecked += (s, e) => { if (!sync && e.Item.Tag is ListViewDataItem i) i.CheckState = e.Item.Checked ? ToggleState.On : ToggleState.Off; };

@@ -259,4 +259,23 @@ public class DialogTests
         }
         finally { Environment.SetEnvironmentVariable("MANIKINS", old); }
     }
+
+    // At the start the scan may end before the intro's Shown has run: the main window's DoEvents (EndFind's multi view)
+    // then runs it, and the intro closes and disposes itself there. Its dialog must still end.
+    [Fact]
+    public void Intro_ClosedInsideAnotherDoEvents_EndsItsDialog()
+    {
+        RadProgressBarElement progress = new RadProgressBarElement { Visibility = Telerik.WinControls.ElementVisibility.Collapsed };
+        RadFormIntro intro = new RadFormIntro(progress);
+        using (Control main = new Control())
+        using (Timer guard = new Timer { Interval = 10000 })
+        {
+            main.CreateControl();
+            main.BeginInvoke((MethodInvoker)Application.DoEvents);
+            guard.Tick += (s, e) => { guard.Stop(); throw new TimeoutException("the intro's dialog did not end"); };
+            guard.Start();
+            intro.ShowDialog();
+        }
+        Assert.True(intro.IsDisposed);
+    }
 }

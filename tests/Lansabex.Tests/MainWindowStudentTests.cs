@@ -62,7 +62,9 @@ public partial class MainWindowTests
         // History shows each event's time and item.
         HistoryRow tick = device.Result.History.List.Last();
         Assert.Contains(Member<ListView>(Get<RadListView>("radListViewHistory"), "view").Items.Cast<ListViewItem>(), r => r.Text == tick.Time() && r.SubItems[1].Text == item.Text);
-        Assert.Matches(@"^[1-9]\d* / \d+$", Get<RadLabel>("radLabelChecklistResult").Text);
+        RadLabel total = Get<RadLabel>("radLabelChecklistResult");
+        Assert.Matches(@"^[1-9]\d* / \d+$", total.Text);
+        Assert.InRange(total.Right, total.Width, total.Parent.ClientSize.Width);   // reads in full in its tool window
 
         // Filter: only manual events stay.
         OnDialog<RadFormFilter>(f => { Member<RadCheckBox>(f, "radCheckBoxFilterAuto").Checked = false; CallOn(f, "radButtonOk_Click", f, EventArgs.Empty); });
