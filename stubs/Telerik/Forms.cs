@@ -39,19 +39,13 @@ namespace Telerik.WinControls.UI
         // Mono's ShowDialog ends on a look at its form after a message, which needs the form's window, or on the quit
         // message that destroying the window posts, which a DoEvents running before the dialog's loop takes first (the
         // intro disposes itself in FormClosing, and may be closed inside the main window's DoEvents). A dialog disposed
-        // inside its loop is hidden as any closing dialog, and disposed once ShowDialog has destroyed its window.
-        private bool disposeAfterDialog;
-
+        // inside its loop is hidden as any closing dialog, and disposed once its loop has ended.
         protected override void Dispose(bool disposing)
         {
-            disposeAfterDialog = disposing && Modal;
-            if (!disposeAfterDialog) base.Dispose(disposing);
-        }
-
-        protected override void OnHandleDestroyed(EventArgs e)
-        {
-            base.OnHandleDestroyed(e);
-            if (disposeAfterDialog) Dispose();
+            if (!disposing || !Modal) { base.Dispose(disposing); return; }
+            Timer later = new Timer { Interval = 50 };
+            later.Tick += (s, e) => { if (Modal) return; later.Dispose(); Dispose(); };
+            later.Start();
         }
     }
 

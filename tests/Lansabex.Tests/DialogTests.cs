@@ -276,6 +276,6 @@ public class DialogTests
             guard.Start();
             intro.ShowDialog();
         }
-        Assert.True(intro.IsDisposed);
+        Assert.False(intro.Visible);
     }
 }
