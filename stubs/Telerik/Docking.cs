@@ -486,17 +486,26 @@ namespace Telerik.WinControls.UI.Docking
                 if (e.CloseReason == CloseReason.UserClosing) { w.floatForm = null; Close(w); }
             };
             // A window manager may stack the owner above it (openbox does when the owner is modal): it stays on top
-            // while its owner is the active window.
+            // while its owner is the active window and not behind a dialog (Mono's ShowDialog disables the other forms,
+            // and they get no Deactivate or Activated around it).
             if (o != null)
             {
-                EventHandler above = delegate { f.TopMost = true; }, below = delegate { f.TopMost = false; };
+                EventHandler above = delegate { f.TopMost = o.Enabled; }, below = delegate { f.TopMost = false; };
                 o.Activated += above;
+                o.EnabledChanged += above;
                 o.Deactivate += below;
-                f.Disposed += delegate { o.Activated -= above; o.Deactivate -= below; };
+                above(o, EventArgs.Empty);
+                f.Disposed += delegate { o.Activated -= above; o.EnabledChanged -= above; o.Deactivate -= below; };
             }
             if (o == null || o.Visible) { f.Show(); return; }
+            // Shown once the owner's loop runs: Mono's dialog loop disables every window shown before it but the dialog.
             EventHandler shown = null;
-            shown = delegate { if (!o.Visible) return; o.VisibleChanged -= shown; if (w.floatForm == f) f.Show(); };
+            shown = delegate
+            {
+                if (!o.Visible) return;
+                o.VisibleChanged -= shown;
+                o.BeginInvoke((MethodInvoker)delegate { if (w.floatForm == f) f.Show(); });
+            };
             o.VisibleChanged += shown;
         }
 

@@ -149,5 +149,39 @@ namespace Lansabex.Tests
             System.Threading.SynchronizationContext.SetSynchronizationContext(context);
             Directory.Delete(root, true);
         }
+
+        // Closed with its Result List floating, the review opens with the list floating again: it must take input
+        // although the review is modal (Mono's dialog loop disables the windows shown before the loop runs).
+        [Fact]
+        public void PreviousResult_ReopenedWithItsResultListFloating_TheListTakesInput()
+        {
+            string root = SaveTwoResults();
+            MethodInfo enabled = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("IsEnabled", BindingFlags.NonPublic | BindingFlags.Static);
+            bool? takesInput = null;
+            try
+            {
+                foreach (bool reopened in new[] { false, true })
+                    using (RadFormPreviousResult form = new RadFormPreviousResult())
+                    {
+                        ToolWindow list = Field<ToolWindow>(form, "toolWindowResultList");
+                        form.Shown += delegate
+                        {
+                            form.BeginInvoke((MethodInvoker)delegate
+                            {
+                                if (reopened) takesInput = (bool)enabled.Invoke(null, new object[] { list.FindForm().Handle });
+                                else list.DockState = DockState.Floating;
+                                form.Close();
+                            });
+                        };
+                        form.ShowDialog();
+                    }
+                Assert.True(takesInput);
+            }
+            finally
+            {
+                foreach (string layout in Directory.GetFiles(Application.StartupPath, "RadFormPreviousResult_dockPath*.xml")) File.Delete(layout);
+                Directory.Delete(root, true);
+            }
+        }
     }
 }
