@@ -168,7 +168,7 @@ namespace Lansabex.Tests
                         {
                             form.BeginInvoke((MethodInvoker)delegate
                             {
-                                if (reopened) takesInput = (bool)enabled.Invoke(null, new object[] { list.FindForm().Handle });
+                                if (reopened) takesInput = list.DockState == DockState.Floating && (bool)enabled.Invoke(null, new object[] { list.FindForm().Handle });
                                 else list.DockState = DockState.Floating;
                                 form.Close();
                             });
