@@ -32,9 +32,10 @@ namespace Telerik.WinControls
 
         // The program removes rows by focusing a list or grid and sending it {DELETE} with SendKeys. Under Mono's X11
         // driver that key had no X key (it arrived as '.'): the Delete key's keysym is put in its table. SendKeys goes to
-        // the window named active on the X root, which only a window manager writes: where none names a window, the
-        // control's form is named there when the program focuses it, until the messages queued meanwhile have run (Mono
-        // takes that name for the active form too: it would refuse to close a dialog over it, and centre dialogs on it).
+        // the window named active on the X root, which only a window manager writes: where none runs (none has set
+        // _NET_SUPPORTING_WM_CHECK on the root) and none is active, the control's form is named there when the program
+        // focuses it, until the messages queued meanwhile have run (Mono takes that name for the active form too: it
+        // would refuse to close a dialog over it, and centre dialogs on it). A window manager's name is left alone.
         private static readonly Type X11 = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11");
         private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static;
 
@@ -50,6 +51,10 @@ namespace Telerik.WinControls
             if (X11 != null && form != null && (IntPtr)X11.Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("GetActive", Hidden).Invoke(null, null) == IntPtr.Zero)
             {
                 Func<string, object> field = name => X11.GetField(name, Hidden).GetValue(null);
+                object[] check = { field("DisplayHandle"), field("RootWindow"), X11.GetMethod("XInternAtom", Hidden).Invoke(null, new[] { field("DisplayHandle"), "_NET_SUPPORTING_WM_CHECK", false }), IntPtr.Zero, (IntPtr)1, false, (IntPtr)33, null, null, null, null, IntPtr.Zero };
+                X11.GetMethod("XGetWindowProperty", Hidden).Invoke(null, check);
+                if ((IntPtr)check[11] != IntPtr.Zero) X11.GetMethod("XFree", Hidden).Invoke(null, new[] { check[11] });
+                if ((IntPtr)check[9] != IntPtr.Zero) return base.Focus();
                 Type mode = X11.Assembly.GetType("System.Windows.Forms.PropertyMode");
                 X11.GetMethod("XChangeProperty", Hidden, null, new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), mode, typeof(IntPtr[]), typeof(int) }, null)
                     .Invoke(null, new[] { field("DisplayHandle"), field("RootWindow"), field("_NET_ACTIVE_WINDOW"), (IntPtr)33, 32, Enum.ToObject(mode, 0), new[] { form.Handle }, 1 });
