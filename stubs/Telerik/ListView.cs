@@ -642,7 +642,7 @@ namespace Telerik.WinControls.UI
         }
 
         // Edits the current column of the selected item in place: ItemEditing, EditorRequired, then on
-        // Enter or leaving the editor ItemValidating and ItemEdited; Escape cancels.
+        // Enter or leaving the editor ItemValidating and ItemEdited where the value shown changed; Escape cancels.
         public void BeginEdit()
         {
             ListViewDataItem item = current;
@@ -696,7 +696,7 @@ namespace Telerik.WinControls.UI
             Controls.Remove(ed);
             if (IsHandleCreated) BeginInvoke((Action)ed.Dispose); else ed.Dispose();
             int k = Columns.IndexOf(editColumn);
-            if (!commit || k < 0 || !Items.Contains(editItem)) return;
+            if (!commit || k < 0 || !Items.Contains(editItem) || Convert.ToString(value) == Convert.ToString(editItem[k])) return;
             ListViewDetailColumn was = CurrentColumn;
             CurrentColumn = editColumn;
             ListViewItemValidatingEventArgs validating = new ListViewItemValidatingEventArgs(editItem, ListViewElement, editItem[k], value);

@@ -135,9 +135,15 @@ public class EditorTests
         Click(list, list.Items[4], "Criteria");
         Editor(list).Text = "5";   // typed over the new row's 0
         Key(Editor(list), Keys.Enter);
-        Click(list, list.Items[0], "Category");
-        Button(form, "radButtonElementRemove").PerformClick();   // focuses the list and sends it Delete
-        Until(() => list.Items.Count == 4);
+        Click(list, list.Items[1], "Item");   // each click on an item opens its editor
+        Editor(list).Text = first;
+        Assert.Equal(new[] { Lib.GetString("msg1") }, Answer(() => Key(Editor(list), Keys.Enter)));   // a duplicate is refused
+        Click(list, list.Items[0], "Item");   // left unchanged: no duplicate of itself
+        Assert.Empty(Answer(() =>
+        {
+            Button(form, "radButtonElementRemove").PerformClick();   // focuses the list and sends it Delete
+            Until(() => list.Items.Count == 4);
+        }));
         Button(form, "radButtonElementSave").PerformClick();
 
         List<CheckListRow> rows = Read<CheckList>(Saved("checkList.txt")).List;
