@@ -103,10 +103,15 @@ namespace Lansabex
                         }
                         this.result.Failed = false;
                     }
-                    else if (!this.result.Failed)
+                    else
                     {
-                        MessageBox.Show(String.Format("{0} : [{1}]\n\n{2}", ResourceLib.manikin, this.result.DeviceName, ResourceLib.msg11), ResourceLib.information, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        this.result.Failed = true;
+                        // The client is not kept, so its socket is closed.
+                        client.Close();
+                        if (!this.result.Failed)
+                        {
+                            MessageBox.Show(String.Format("{0} : [{1}]\n\n{2}", ResourceLib.manikin, this.result.DeviceName, ResourceLib.msg11), ResourceLib.information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            this.result.Failed = true;
+                        }
                     }
                 }
             }
@@ -159,10 +164,12 @@ namespace Lansabex
             }
             catch (SocketException ex)
             {
+                client.Close();
                 ErrorMessage(ex);
             }
             catch (Exception ex)
             {
+                client.Close();
                 ErrorTrapper.ReportError(ex,null);
             }
         }
@@ -232,16 +239,21 @@ namespace Lansabex
                     {
                         DateTime current = DateTime.Now;
                         timeSpan = current-serial;
-                        // The byte count returned is not checked, so byte 11 is tested even when
-                        // fewer than 12 bytes arrived in this read.
-                        stream.Read(buffer, 0, bufferSize);
+                        // A read of no bytes means the manikin closed the link; a read of fewer than
+                        // 12 bytes is no frame and counts as an invalid one.
+                        int read = stream.Read(buffer, 0, bufferSize);
+                        if (read == 0)
+                        {
+                            result.Failed = true;
+                            break;
+                        }
                         stream.Flush(); //[전송] 데이터 비우기                                                  
                         DataList data = new DataList();
                         // Reads continue while updatable is false, but the frames are dropped, so
                         // the link stays drained without recording data.
                         if (updatable)
                         {                            
-                            if (buffer[11] == stopBit)   //[전송] : 유효한 데이타인지 확인
+                            if (read >= dataLenght && buffer[11] == stopBit)   //[전송] : 유효한 데이타인지 확인
                             {  
                                 count++;                             
                                 for (int i = 0; i < dataLenght; i++)

@@ -17,9 +17,10 @@ namespace Lansabex
         /// </summary>
         public List<BluetoothDeviceInfo> ScanDevices(Telerik.WinControls.UI.RadProgressBarElement progressBar)
         {
+            BluetoothClient client = null;
             try
             {
-                BluetoothClient client = new BluetoothClient();               
+                client = new BluetoothClient();               
                 BluetoothDeviceInfo[] devices = client.DiscoverDevicesInRange();
                 List<BluetoothDeviceInfo> dList = new List<BluetoothDeviceInfo>();
                 int index = 0;
@@ -45,6 +46,11 @@ namespace Lansabex
             {
                 ErrorTrapper.ReportError(ex, null);
                 return null;
+            }
+            finally
+            {
+                if (client != null)
+                    client.Dispose();
             }
         }       
         /// <summary>

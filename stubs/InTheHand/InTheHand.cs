@@ -38,7 +38,7 @@ namespace InTheHand.Net.Bluetooth
 
 namespace InTheHand.Net.Sockets
 {
-    public class BluetoothClient
+    public class BluetoothClient : IDisposable
     {
         Socket socket;
         SocketException error;
@@ -92,6 +92,10 @@ namespace InTheHand.Net.Sockets
         }
 
         public NetworkStream GetStream() { return new FrameStream(socket); }
+
+        public void Close() { if (socket != null) socket.Close(); }
+
+        public void Dispose() { Close(); }
 
         /// <summary>Owns the socket and hands back one 12-byte frame per Read, as an RFCOMM packet would.</summary>
         class FrameStream : NetworkStream
