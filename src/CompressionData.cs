@@ -397,7 +397,7 @@ namespace Lansabex
 			if (totalTime != 0)
 				return String.Format("{0:F1} % ({1:F1} / {2:F1} {3})", getTotalHandsOffTime()* 100.0f / totalTime, getTotalHandsOffTimeMilliSecond() , new TimeInfo(totalTime).MilliSecond(), ResourceLib.unit_sec);
 			else
-				return String.Format("{0:F1}", 0);
+				return String.Format("{0:F1} %", 0);
 		}
 		public long getTotalChestCompressionFraction()
 		{

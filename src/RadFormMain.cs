@@ -527,6 +527,7 @@ namespace Lansabex
                     StaticList.FONT_SIZE = fd.Font.Size;                    
                     ChangeFont();
                 }
+                fd.Dispose();
             }
             catch (Exception ex)
             {
@@ -1805,7 +1806,7 @@ namespace Lansabex
                                 }
                                 else if (element.Name.Equals("radRepeatButtonMoveRight"))
                                 {
-                                    if (stagePanelList[i].XScroll < bluetooth[i].Result.dList.Count)
+                                    if (stagePanelList[i].XScroll + 10 < bluetooth[i].Result.dList.Count)
                                     {
                                         stagePanelList[i].XScroll = stagePanelList[i].XScroll + 10;
                                     }
@@ -2695,15 +2696,15 @@ namespace Lansabex
                 {
                     if (e.Item.CheckState == ToggleState.Off)
                     {
-                        for (int i = 0; i < bluetooth[currentStage].Result.History.List.Count; i++)
+                        for (int i = bluetooth[currentStage].Result.History.List.Count - 1; i >= 0; i--)
                         {
                             if (e.Item.Text == bluetooth[currentStage].Result.History.List[i].Item)
                             {
                                 bluetooth[currentStage].Result.History.List.RemoveAt(i);
                             }
-                            bluetooth[currentStage].Result.CheckList.List[e.ListViewElement.SelectedIndex].ChekState = false;
-                            bluetooth[currentStage].Result.CheckList.List[e.ListViewElement.SelectedIndex].setTime(-1);
                         }
+                        bluetooth[currentStage].Result.CheckList.List[e.ListViewElement.SelectedIndex].ChekState = false;
+                        bluetooth[currentStage].Result.CheckList.List[e.ListViewElement.SelectedIndex].setTime(-1);
                     }
                     else
                     {

@@ -612,7 +612,7 @@ namespace Lansabex
         {
             elemnet = null;
 
-            if (e.TreeElement.SelectedNode.Level != 3)
+            if (e.Node.Level != 3)
             {
                 e.Cancel = true;
             }
@@ -729,6 +729,7 @@ namespace Lansabex
                 Image tmp = picResult.Image;
                 picResult.Image.Dispose();
                 if (tmp != null) tmp.Dispose();
+                picResult.Image = null;
             }
 
             StagePanel stagePanel = CurrentStage(currentStageName);
@@ -853,7 +854,7 @@ namespace Lansabex
                 RadButton tmp = radScrollablePanelSingleView.PanelContainer.Controls[element.FullPath] as RadButton;
                 if (tmp != null)
                 {
-                    radScrollablePanelSingleView.Controls.Remove(tmp);
+                    radScrollablePanelSingleView.PanelContainer.Controls.Remove(tmp);
                 }
 
                 if (radScrollablePanelSingleView.PanelContainer.Controls.Count != 0)
@@ -1182,7 +1183,7 @@ namespace Lansabex
                         }
                         else if (button.Name.Equals("radRepeatButtonMoveRight"))
                         {
-                            if (stagePanel.XScroll < stagePanel.Result.dList.Count)
+                            if (stagePanel.XScroll + 10 < stagePanel.Result.dList.Count)
                             {
                                 stagePanel.XScroll = stagePanel.XScroll + 10;
                             }
@@ -1664,6 +1665,7 @@ namespace Lansabex
                 Form form = new RadRibbonFormStatistics(resultList);
                 form.Shown += new EventHandler(Form_Shown);
                 form.ShowDialog();
+                form.Dispose();
 
                 for (int i = 0; i < resultList.Count; i++)
                 {

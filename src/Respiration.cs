@@ -85,7 +85,7 @@ namespace Lansabex
 
                         maxVolumePointList.Add(new MaxVolumePointList(endTime, respirationData.getMaxVolume(), respirationData.getTime(), respirationData.getVelocity()));
                         respirationData.setVentilationPerMinute(CalcVentilationPerMinute(maxVolumePointList));
-                        beginTime = 0;
+                        beginTime = dList.Count - 1;
 
                         flag = 0;
                     }
@@ -93,7 +93,7 @@ namespace Lansabex
                     {
                         // Tracks the last sample below the line, which becomes the start of the
                         // next breath.
-                        beginTime = dList.Count;
+                        beginTime = dList.Count - 1;
                     }
 
                     if (flag == 0)

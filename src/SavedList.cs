@@ -88,10 +88,9 @@ namespace Lansabex
 
         public object Clone()
         {
-            // Built with isDefault true, so the copy holds the default state first, followed by
-            // clones of every source entry. A source of n states gives n + 1. The current index is
-            // not copied and stays at -1.
-            PatientStateList list = new PatientStateList(true);
+            // Built with isDefault false, so the copy holds clones of every source entry alone. The
+            // current index is not copied and stays at -1.
+            PatientStateList list = new PatientStateList(false);
             for (int i = 0; i < this.list.Count; i++)
             {
                 list.List.Add((PatientState)this.list[i].Clone());

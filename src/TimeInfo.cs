@@ -22,6 +22,7 @@ namespace Lansabex
         public TimeInfo(long count)
         {
             Clear();
+            this.count = count;
             setTime(count);
         }
         

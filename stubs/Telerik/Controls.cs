@@ -464,7 +464,7 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    // A panel whose content sits in PanelContainer; Controls.Remove also finds the content's controls.
+    // A panel whose content sits in PanelContainer.
     public class RadScrollablePanel : RadControl
     {
         public RadScrollablePanel()
@@ -476,19 +476,6 @@ namespace Telerik.WinControls.UI
         }
         public Panel PanelContainer { get; private set; }
         public RadScrollBarElement VerticalScrollbar { get; private set; }
-
-        protected override ControlCollection CreateControlsInstance() { return new ContentCollection(this); }
-
-        private class ContentCollection : ControlCollection
-        {
-            public ContentCollection(RadScrollablePanel owner) : base(owner) { }
-            public override void Remove(Control value)
-            {
-                Panel p = ((RadScrollablePanel)Owner).PanelContainer;
-                if (value != null && p != null && value.Parent == p) p.Controls.Remove(value);
-                else base.Remove(value);
-            }
-        }
     }
 
     public class SplitPanelSizeInfo

@@ -86,9 +86,12 @@ public class ModelTests
         RespirationData d = r.Respiration.RespirationData;
         Assert.Equal(2, d.getCount());
         Assert.Equal(new[] { 1, 0, 1 }, d.getVolTable());          // 500 ml ok, 900 ml too much
-        Assert.Equal(new[] { 950, 1050 }, r.Respiration.MaxVolumePointList.Select(p => p.Time));
+        Assert.Equal(new[] { 1000, 1100 }, r.Respiration.MaxVolumePointList.Select(p => p.Time));   // from the last sample below the line
         Assert.Equal(1, d.getAccurateCount());
         Assert.Equal(0, r.Compression.CompressionData.getCount());
+
+        Feed(r, Breath(20, 40, 50, 40, 20, 0, 20, 40, 50, 40, 20, 0, 0));   // one sample below the line between two breaths
+        Assert.Equal(new[] { 1000, 1100, 150, 150 }, r.Respiration.MaxVolumePointList.Select(p => p.Time));
     }
 
     [Fact]

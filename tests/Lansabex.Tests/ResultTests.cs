@@ -140,7 +140,13 @@ namespace Lansabex.Tests
                 while (row == null && DateTime.Now < limit) Application.DoEvents();
                 Assert.Equal(new object[] { "Kim,Lee", "30" }, row);
 
+                // Kim unticked: its tab goes and Lee's is shown; Lee's file, emptied, loads no result and leaves no image.
                 string file = lee.FullPath;
+                File.WriteAllBytes(file, new byte[0]);
+                Select(kim).Checked = false;
+                Assert.Equal(new[] { file }, Field<RadScrollablePanel>(form, "radScrollablePanelSingleView").PanelContainer.Controls.Cast<Control>().Select(c => c.Name));
+                Assert.Null(Field<PictureBox>(form, "picResult").Image);
+
                 Select(lee);
                 Field<RadMenuItem>(form, "radMenuItemDelete").PerformClick();
                 Assert.False(File.Exists(file));
