@@ -2031,14 +2031,14 @@ namespace Lansabex
             }
         }
 
-        private void OpenFile(string fileName)
+        private void OpenFile(string fileName, bool unreadable = false)
         {
             try
             {
                 string url = string.Format("{0}\\{1}", Application.StartupPath, fileName);
-                if (File.Exists(url))
+                if (!unreadable && File.Exists(url))
                 {
-                    using (Stream stream = new FileStream(url, FileMode.Open, FileAccess.ReadWrite))
+                    using (Stream stream = new FileStream(url, FileMode.Open, FileAccess.Read))
                     {
                         IFormatter formatter = new BinaryFormatter();
                         if (fileName == "guidelineList.txt")
@@ -2096,6 +2096,12 @@ namespace Lansabex
                         LoadCounter();
                     }
                 }
+            }
+            catch (SerializationException ex)
+            {
+                // A file that cannot be read gives the same defaults as a missing one.
+                ErrorTrapper.ReportError(ex);
+                OpenFile(fileName, true);
             }
             catch (Exception ex)
             {

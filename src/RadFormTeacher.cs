@@ -28,10 +28,11 @@ namespace Lansabex
                 radTextBoxTitle.Text = Properties.Settings.Default.result_title;
                 radTextBoxContent.Text = Properties.Settings.Default.result_name;
                 // The stream is closed right after reading, so image.png is not held open for the
-                // save that deletes and rewrites it.
+                // save that deletes and rewrites it; the shown image is a copy that needs no stream.
                 using (System.IO.FileStream fs = new System.IO.FileStream(Application.StartupPath + "\\Logo\\image.png", System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                using (Image image = Image.FromStream(fs))
                 {
-                    pictureBoxImage.Image = Image.FromStream(fs);
+                    pictureBoxImage.Image = new Bitmap(image);
                 }
                 saved = false;
             }
@@ -87,8 +88,12 @@ namespace Lansabex
                 if (openfile.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // A bitmap built from a file path keeps that file open for as long as it
-                    // lives.
-                    pictureBoxImage.Image = new Bitmap(openfile.FileName);
+                    // lives, so a copy is shown and the file is released; the image shown before is disposed.
+                    Image previous = pictureBoxImage.Image;
+                    using (Bitmap bitmap = new Bitmap(openfile.FileName))
+                        pictureBoxImage.Image = new Bitmap(bitmap);
+                    if (previous != null)
+                        previous.Dispose();
                 }
             }
         }

@@ -208,7 +208,7 @@ namespace Lansabex
                 
                 if (File.Exists(filePath))
                 {
-                    using (Stream stream = new FileStream(filePath, FileMode.Open, FileAccess.ReadWrite))
+                    using (Stream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                     {
                         IFormatter formatter = new BinaryFormatter();
 
@@ -224,10 +224,11 @@ namespace Lansabex
             catch (Exception ex)
             {
                 ErrorTrapper.ReportError(ex, null);
+                this.checkList = new CheckList(false);
             }
         }
 
-        private void Save()
+        private bool Save()
         {
             try
             {
@@ -237,10 +238,12 @@ namespace Lansabex
 
                     formatter.Serialize(stream, this.checkList);
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 ErrorTrapper.ReportError(ex, null);
+                return false;
             }
         }
 
@@ -267,9 +270,8 @@ namespace Lansabex
             {
                 this.UpdateList();
 
-                this.Save();
-
-                this.progressTimer.Begin();
+                if (this.Save())
+                    this.progressTimer.Begin();
             }
             catch (Exception ex)
             {

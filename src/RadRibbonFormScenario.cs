@@ -30,7 +30,7 @@ namespace Lansabex
             Init();
             InitColumn();
             // OpenFile must run before InitScenario, which reads scenarioList.List; if loading
-            // fails, scenarioList stays null and InitScenario throws.
+            // fails, scenarioList is an empty list.
             OpenFile();
             InitScenario();
             // Fonts are applied last, after the columns and rows exist.
@@ -178,9 +178,8 @@ namespace Lansabex
                 string path = string.Format("{0}\\{1}", Application.StartupPath, fileName);
                 if (File.Exists(path))
                 {
-                    // A deserialize failure is only reported and leaves scenarioList as it was,
-                    // which is null on the first call.
-                    using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+                    // A deserialize failure is reported and leaves an empty list.
+                    using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
                     {
                         IFormatter formatter = new BinaryFormatter();
                         scenarioList = (ScenarioList)formatter.Deserialize(stream);
@@ -197,10 +196,11 @@ namespace Lansabex
             catch (Exception ex)
             {
 				ErrorTrapper.ReportError(ex, null);
+                scenarioList = new ScenarioList(false);
             }
         }
 
-        private void Save()
+        private bool Save()
         {
             try
             {
@@ -212,10 +212,12 @@ namespace Lansabex
                     IFormatter formatter = new BinaryFormatter();
                     formatter.Serialize(stream, scenarioList);
                 }
+                return true;
             }
             catch (Exception ex)
             {
 				ErrorTrapper.ReportError(ex, null);
+                return false;
             }
         }
         
@@ -280,8 +282,8 @@ namespace Lansabex
             try
             {
                 UpdateList();
-                Save();
-                progressTimer.Begin();
+                if (Save())
+                    progressTimer.Begin();
             }
             catch (Exception ex)
             {

@@ -190,7 +190,7 @@ namespace Lansabex
                 // 判斷是否存在
                 if (File.Exists(filePath))
                 {
-                    using (Stream stream = new FileStream(filePath, FileMode.Open, FileAccess.ReadWrite))
+                    using (Stream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                     {
                         System.Runtime.Serialization.IFormatter formatter = new BinaryFormatter();
                         scoreList = (ScoreList)formatter.Deserialize(stream);
@@ -205,11 +205,12 @@ namespace Lansabex
             catch (Exception ex)
             {
                 ErrorTrapper.ReportError(ex);
+                scoreList = new ScoreList(false);
             }
         }
 
         // 儲存檔案
-        private void Save()
+        private bool Save()
         {
             try
             {
@@ -219,10 +220,12 @@ namespace Lansabex
                     System.Runtime.Serialization.IFormatter formatter = new BinaryFormatter();
                     formatter.Serialize(stream, scoreList);
                 }
+                return true;
             }
             catch (Exception exception)
             {
                 ErrorTrapper.ReportError(exception);
+                return false;
             }
         }
 
@@ -249,7 +252,8 @@ namespace Lansabex
         {
             try
             {
-                Save();
+                if (!Save())
+                    return;
                 MessageBox.Show(
                     string.Format(ResourceLib.msg14, SumScore(0, 6, 0, false) + SumScore(6, scoreList.List.Count, 1, false)),
                     ResourceLib.information, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -251,11 +251,13 @@ namespace Lansabex
                 {
                     if (Directory.Exists(Path.Combine(dir.Parent.FullName, name)) == false)
                     {
+                        string previous = dir.Name;
                         dir.MoveTo(Path.Combine(dir.Parent.FullName, name));
                         FileInfo[] files = dir.GetFiles();
                         for (int i = 0; i < files.Length; i++)
                         {
-                            File.Move(files[i].FullName, string.Format("{0}\\{1}.txt", dir.FullName, name));
+                            if (files[i].Name == previous + ".txt")
+                                File.Move(files[i].FullName, string.Format("{0}\\{1}.txt", dir.FullName, name));
                         }
                     }
                     else
@@ -523,7 +525,7 @@ namespace Lansabex
             {
                 if (File.Exists(string.Format("{0}\\{1}.txt", folder, file)))
                 {
-                    using (Stream stream = new FileStream(string.Format("{0}\\{1}.txt", folder, file), FileMode.Open, FileAccess.ReadWrite))
+                    using (Stream stream = new FileStream(string.Format("{0}\\{1}.txt", folder, file), FileMode.Open, FileAccess.Read))
                     {
                         IFormatter formatter = new BinaryFormatter();
                         return (StudentList)formatter.Deserialize(stream);
@@ -544,7 +546,7 @@ namespace Lansabex
             {
                 if (File.Exists(string.Format("{0}\\{1}.txt", folder, file)))
                 {
-                    using (Stream stream = new FileStream(string.Format("{0}\\{1}.txt", folder, file), FileMode.Open, FileAccess.ReadWrite))
+                    using (Stream stream = new FileStream(string.Format("{0}\\{1}.txt", folder, file), FileMode.Open, FileAccess.Read))
                     {
                         IFormatter formatter = new BinaryFormatter();
                         studentList = (StudentList)formatter.Deserialize(stream);
@@ -559,6 +561,7 @@ namespace Lansabex
             catch (Exception ex)
             {
                 ErrorTrapper.ReportError(ex);
+                studentList = new StudentList(false);
             }
         }
 
@@ -620,7 +623,7 @@ namespace Lansabex
 
                     Numbering();
                     StudentList studentListOriginal = UpdateList(string.Format("{0}\\{1}", StaticList.ROOT, radListViewGroup.SelectedItem.Text), radListViewGroup.SelectedItem.Text);
-                    for (int i = 0; i < studentListOriginal.List.Count; i++)
+                    for (int i = 0; studentListOriginal != null && i < studentListOriginal.List.Count; i++)
                     {
                         var found = false;
                         for (int j = 0; j < studentList.List.Count; j++)

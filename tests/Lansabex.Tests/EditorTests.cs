@@ -151,6 +151,9 @@ public class EditorTests
         Assert.DoesNotContain(rows, r => r.Item == first);
         Assert.Equal(5, rows.Single(r => r.Item == "Airway").Criteria);
         form.Close();
+        File.WriteAllText(Saved("checkList.txt"), "x");   // an unreadable file: the editor opens with the default items
+        Assert.Equal(4, Find<RadListView>(Open(form = new RadRibbonFormChecklist()), "radListViewChecklist").Items.Count);
+        form.Close();
         File.Delete(Saved("checkList.txt"));
     }
 
@@ -172,6 +175,9 @@ public class EditorTests
         Assert.Equal(3, rows.Count);
         Assert.Equal(new[] { ScenarioDescription.ECG(1), "120", "12", ScenarioDescription.Pupil(1) }, new[] { rows[2].Ecg, rows[2].Pulse, rows[2].Rr, rows[2].Pupil });
         form.Close();
+        File.WriteAllText(Saved("scenarioList.txt"), "x");   // an unreadable file: the editor opens with the default rows
+        Assert.Equal(2, Find<RadListView>(Open(form = new RadRibbonFormScenario()), "radListViewScenario").Items.Count);
+        form.Close();
         File.Delete(Saved("scenarioList.txt"));
     }
 
@@ -189,6 +195,9 @@ public class EditorTests
         List<ScoreRow> rows = Read<ScoreList>(Saved("scoreList.txt")).List;
         Assert.Equal(30, rows[0].Criteria);
         Assert.Equal(new[] { string.Format(Lib.GetString("msg14"), rows.Sum(r => r.Criteria)) }, messages);
+        form.Close();
+        File.WriteAllText(Saved("scoreList.txt"), "x");   // an unreadable file: the editor opens with the default criteria
+        Assert.Equal(rows.Count, Find<RadListView>(Open(form = new RadRibbonFormScore()), "radListViewScore").Items.Count);
         form.Close();
         File.Delete(Saved("scoreList.txt"));
     }
@@ -240,6 +249,19 @@ public class EditorTests
         Dictionary<string, byte[]> files = Directory.GetFiles(StaticList.ROOT, "*.txt", SearchOption.AllDirectories).ToDictionary(f => f, File.ReadAllBytes);
         Open(new RadRibbonFormStudent(null)).Close();
         foreach (KeyValuePair<string, byte[]> f in files) Assert.Equal(f.Value, File.ReadAllBytes(f.Key));
+
+        // B's file unreadable: B shows no students, not A's; saved with its file gone, B's file is written again
+        string b = Path.Combine(StaticList.ROOT, "B", "B.txt");
+        File.WriteAllBytes(b, new byte[0]);
+        form = Open(new RadRibbonFormStudent(null));
+        RadListView groups = Find<RadListView>(form, "radListViewGroup");
+        groups.SelectedItem = groups.Items.Single(i => i.Text == "B");
+        Assert.Empty(Find<RadGridView>(form, "radGridViewStudent").Rows);
+        File.Delete(b);
+        Button(form, "radButtonElementSave").PerformClick();
+        Assert.True(File.Exists(b));
+        Assert.Equal(new[] { "1", "Kim", "3" }, Read<StudentList>(Path.Combine(group, "A.txt")).List.Select(r => r.Name));
+        form.Close();
         Directory.Delete(StaticList.ROOT, true);
     }
 }

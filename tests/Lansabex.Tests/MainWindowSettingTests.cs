@@ -56,6 +56,7 @@ public partial class MainWindowTests
         string[] files = { "guidelineList.txt", "scenarioList.txt", "scoreList.txt", "checkList.txt", "RadFormPreviousResult_dockPathRoot.xml", "RadFormPreviousResult_dockPathResult.xml" };
         try
         {
+            File.WriteAllText(Path.Combine(Application.StartupPath, files[1]), "x");   // unreadable: the start and the editor take the default rows
             Start(new[] { "0 0 0 0 100 0 0 0 1 0 0 55" });
             Inside<RadRibbonFormGuideline>(Get<RadMenuItem>("radMenuItemGuideline"), f => { Field<GuidelineList>(f, "guidelineList").List[1].Value = new[] { 45, 55 }; Save(f); });
             Inside<RadRibbonFormScenario>(Get<RadMenuItem>("radMenuItemScenario"), f => { Field<RadButtonElement>(f, "radButtonElementAdd").PerformClick(); Save(f); });
