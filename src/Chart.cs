@@ -227,8 +227,10 @@ namespace Lansabex
                 // Pixel height of the guideline value. For example, 80 with yMax 100 on a 450 px
                 // plot gives 360 px above the baseline.
                 float linePosition = gLine * rectInner.Height / yMax;                
-                g.DrawLine(new Pen(new SolidBrush(StaticList.CHART_REFERENCE_COLOR), 1), begin.X, (float)(rectInner.Y + rectInner.Height - linePosition), rectInner.Width + rectInner.X, (float)(rectInner.Y + rectInner.Height - linePosition));
-                g.DrawString(string.Format(" {0}%", gLine), S_T_Value1.Font,new SolidBrush(StaticList.CHART_REFERENCE_COLOR) , new PointF(end.X , (float)(rectInner.Y + rectInner.Height - linePosition)), StaticList.SF_C_N.Format());
+                using (Pen pen = new Pen(StaticList.CHART_REFERENCE_COLOR, 1))
+                    g.DrawLine(pen, begin.X, (float)(rectInner.Y + rectInner.Height - linePosition), rectInner.Width + rectInner.X, (float)(rectInner.Y + rectInner.Height - linePosition));
+                using (SolidBrush brush = new SolidBrush(StaticList.CHART_REFERENCE_COLOR))
+                    g.DrawString(string.Format(" {0}%", gLine), S_T_Value1.Font, brush, new PointF(end.X , (float)(rectInner.Y + rectInner.Height - linePosition)), StaticList.SF_C_N.Format());
             }
             
             
@@ -248,6 +250,10 @@ namespace Lansabex
                     PointF end = new PointF(rectInner.X + rectInner.Width, rectInner.Y + rectInner.Height);
                     float length = (end.X - begin.X) / collection.list.Count;
                     flicker++;
+                    // Resetting after interval * 2 gives one half-transparent phase and one solid
+                    // phase of about interval frames each, the same for every bar of a frame.
+                    if (flicker > interval * 2)
+                        flicker = 0;
 
                     for (int i = 0; i < collection.list.Count; i++)
                     {
@@ -276,25 +282,20 @@ namespace Lansabex
                                 {                                    
                                     Color bColor = Color.FromArgb(127, (int)collection.list[i].color[0].R, (int)collection.list[i].color[0].G, (int)collection.list[i].color[0].B);
                                     Color bColor2 = Color.FromArgb(127, (int)collection.list[i].color[1].R, (int)collection.list[i].color[1].G, (int)collection.list[i].color[1].B);
-                                    LinearGradientBrush brush = new LinearGradientBrush(rect, bColor, bColor2, 90);
-                                    g.FillRectangle(brush, rect);                                    
-                                    
-                                    // Resetting after interval * 2 gives one half-transparent
-                                    // phase and one solid phase of about interval frames each.
-                                    if (flicker > interval * 2)
-                                        flicker = 0;                                    
+                                    using (LinearGradientBrush brush = new LinearGradientBrush(rect, bColor, bColor2, 90))
+                                        g.FillRectangle(brush, rect);
                                 }
                                 else
                                 {
-                                    LinearGradientBrush brush = new LinearGradientBrush(rect, collection.list[i].color[0], collection.list[i].color[1], 90);
-                                    g.FillRectangle(brush, rect);
+                                    using (LinearGradientBrush brush = new LinearGradientBrush(rect, collection.list[i].color[0], collection.list[i].color[1], 90))
+                                        g.FillRectangle(brush, rect);
                                 }
                                 
                             }
                             else
                             {
-                                LinearGradientBrush brush = new LinearGradientBrush(rect, collection.list[i].color[0], collection.list[i].color[1], 90);
-                                g.FillRectangle(brush, rect);
+                                using (LinearGradientBrush brush = new LinearGradientBrush(rect, collection.list[i].color[0], collection.list[i].color[1], 90))
+                                    g.FillRectangle(brush, rect);
                             }
                         }
 
@@ -303,17 +304,21 @@ namespace Lansabex
                         {
                             // A zero value has no height to centre in, so its label uses SF_F_C
                             // instead.
-                            if (collection.list[i].getValue(0) != 0)
-                                g.DrawString(string.Format("{0:F2}%", collection.list[i].getValue(0)), S_T_Value1.Font, new SolidBrush(S_T_Value1.Color), new PointF(rect.X + rect.Width / 2, rect.Y + rect.Height / 2), StaticList.SF_C_C.Format());
-                            else
-                                g.DrawString(string.Format("{0:F2}%", collection.list[i].getValue(0)), S_T_Value1.Font, new SolidBrush(S_T_Value1.Color), new PointF(rect.X + rect.Width / 2, rect.Y + rect.Height / 2), StaticList.SF_F_C.Format());
+                            using (SolidBrush brush = new SolidBrush(S_T_Value1.Color))
+                            {
+                                if (collection.list[i].getValue(0) != 0)
+                                    g.DrawString(string.Format("{0:F2}%", collection.list[i].getValue(0)), S_T_Value1.Font, brush, new PointF(rect.X + rect.Width / 2, rect.Y + rect.Height / 2), StaticList.SF_C_C.Format());
+                                else
+                                    g.DrawString(string.Format("{0:F2}%", collection.list[i].getValue(0)), S_T_Value1.Font, brush, new PointF(rect.X + rect.Width / 2, rect.Y + rect.Height / 2), StaticList.SF_F_C.Format());
+                            }
 
                         }
                         // value[1] is shown as it is, at the bar's top edge; Enable must hold at
                         // least two entries.
                         if (collection.Enable[1])
                         {
-                            g.DrawString(string.Format("{0}", collection.list[i].value[1]),S_T_Value2.Font , new SolidBrush(S_T_Value2.Color), new PointF(rect.X + rect.Width / 2, begin.Y - height), StaticList.SF_F_C.Format());
+                            using (SolidBrush brush = new SolidBrush(S_T_Value2.Color))
+                                g.DrawString(string.Format("{0}", collection.list[i].value[1]),S_T_Value2.Font , brush, new PointF(rect.X + rect.Width / 2, begin.Y - height), StaticList.SF_F_C.Format());
                         }
                     }
 

@@ -51,7 +51,8 @@ namespace Lansabex {
         }
 
         private void Bg(Graphics g, int width, float height, float yOffset) {
-            g.DrawLine(new Pen(new SolidBrush(StaticList.HISTORY_BAR_COLOR), 3), new PointF(0, height / 2 + yOffset), new PointF(width, height / 2 + yOffset));
+            using(Pen pen = new Pen(StaticList.HISTORY_BAR_COLOR, 3))
+                g.DrawLine(pen, new PointF(0, height / 2 + yOffset), new PointF(width, height / 2 + yOffset));
         }
 
         private void GetPoint(Graphics g, int width, float height, int xOffset, float yOffset, int xScale) {
@@ -92,26 +93,32 @@ namespace Lansabex {
         /// width are hidden; it must run last.
         /// </summary>
         private static void Erase(Graphics g, int width, float height, float yOffset) {
-            g.FillRectangle(new SolidBrush(StaticList.TABLE_BG_COLOR), new RectangleF(width, yOffset, StaticList.WIDTH_GAP, height));
+            using(SolidBrush brush = new SolidBrush(StaticList.TABLE_BG_COLOR))
+                g.FillRectangle(brush, new RectangleF(width, yOffset, StaticList.WIDTH_GAP, height));
             int borderSize = 1;
-            g.DrawRectangle(new Pen(new SolidBrush(StaticList.TABLE_BORDER_COLOR), 0.1f), new Rectangle(width, (int)yOffset, StaticList.WIDTH_GAP - borderSize * 2, (int)height - borderSize * 2));
-            // Draws the divider lines at thirds of the gap.
-            for(int i = 0; i < 3; i++)
-                g.DrawLine(new Pen(new SolidBrush(StaticList.TABLE_BORDER_COLOR), 0.1f), new PointF(width + i * StaticList.WIDTH_GAP / 3f, yOffset), new PointF(width + i * StaticList.WIDTH_GAP / 3f, height + yOffset));
+            using(Pen pen = new Pen(StaticList.TABLE_BORDER_COLOR, 0.1f)) {
+                g.DrawRectangle(pen, new Rectangle(width, (int)yOffset, StaticList.WIDTH_GAP - borderSize * 2, (int)height - borderSize * 2));
+                // Draws the divider lines at thirds of the gap.
+                for(int i = 0; i < 3; i++)
+                    g.DrawLine(pen, new PointF(width + i * StaticList.WIDTH_GAP / 3f, yOffset), new PointF(width + i * StaticList.WIDTH_GAP / 3f, height + yOffset));
+            }
         }
 
         private void DrawText(Graphics g, float height, int i, float x, float y, Color color) {
             // The tick spans half a font height centred on the bar; the time label sits one font
             // height below it and the item one above.
-            g.DrawLine(new Pen(new SolidBrush(StaticList.HISTORY_BAR_COLOR), 3), new PointF(x, y - StaticList.TEXTINFO_DRAW_1.Font.Height / 4f), new PointF(x, y + StaticList.TEXTINFO_DRAW_1.Font.Height / 4f));
-            g.DrawString(string.Format("{0}", history.List[i].Time()),
-                            StaticList.TEXTINFO_DRAW_1.Font, new SolidBrush(color),
-                            new PointF(x, y + StaticList.TEXTINFO_DRAW_1.Font.Height),
-                            StaticList.SF_C_C.Format());
-            g.DrawString(string.Format("{0}", history.List[i].Item),
-                          StaticList.TEXTINFO_DRAW_1.Font, new SolidBrush(color),
-                          new PointF(x, y - StaticList.TEXTINFO_DRAW_1.Font.Height),
-                          StaticList.SF_C_C.Format());
+            using(Pen pen = new Pen(StaticList.HISTORY_BAR_COLOR, 3))
+                g.DrawLine(pen, new PointF(x, y - StaticList.TEXTINFO_DRAW_1.Font.Height / 4f), new PointF(x, y + StaticList.TEXTINFO_DRAW_1.Font.Height / 4f));
+            using(SolidBrush brush = new SolidBrush(color)) {
+                g.DrawString(string.Format("{0}", history.List[i].Time()),
+                                StaticList.TEXTINFO_DRAW_1.Font, brush,
+                                new PointF(x, y + StaticList.TEXTINFO_DRAW_1.Font.Height),
+                                StaticList.SF_C_C.Format());
+                g.DrawString(string.Format("{0}", history.List[i].Item),
+                              StaticList.TEXTINFO_DRAW_1.Font, brush,
+                              new PointF(x, y - StaticList.TEXTINFO_DRAW_1.Font.Height),
+                              StaticList.SF_C_C.Format());
+            }
         }
     }
 }

@@ -78,7 +78,8 @@ namespace Lansabex
         {
             float y1 = (((float)(100 - this.GetValue(i + xOffset))) / 100f) * height + yOffset;
             float y2 = (((float)(100 - this.GetValue((i + 1) + xOffset))) / 100f) * height + yOffset;
-            g.DrawLine(new Pen(StaticList.COMPRESSION_COLOR, 3f), new PointF((float)(i * xScale), y1), new PointF((float)((i + 1) * xScale), y2));
+            using (Pen pen = new Pen(StaticList.COMPRESSION_COLOR, 3f))
+                g.DrawLine(pen, new PointF((float)(i * xScale), y1), new PointF((float)((i + 1) * xScale), y2));
         }
 
         private byte GetValue(int value)
@@ -199,6 +200,7 @@ namespace Lansabex
                 {
                     g.DrawString(string.Format("{0}", this.compression.CompressionData.getHandsOffTime()), StaticList.TEXTINFO_DRAW_6.Font, new SolidBrush(color), new PointF((width / 2f) + 10f, height / 2f), StaticList.SF_C_C.Format());
                 }
+                backgroundImage.Dispose();
             }
         }
 
@@ -218,7 +220,8 @@ namespace Lansabex
                         float y1 = (((float)(100 - this.result.dList[i].depth)) / 100f) * height + yOffset;
                         float y2 = (((float)(100 - this.result.dList[i + 1].depth)) / 100f) * height + yOffset;
 
-                        g.DrawLine(new Pen(new SolidBrush(StaticList.COMPRESSION_COLOR), 3f), new PointF((float)((i - xScroll) * xScale), y1), new PointF((float)((i + 1 - xScroll) * xScale), y2));
+                        using (Pen pen = new Pen(StaticList.COMPRESSION_COLOR, 3f))
+                            g.DrawLine(pen, new PointF((float)((i - xScroll) * xScale), y1), new PointF((float)((i + 1 - xScroll) * xScale), y2));
                     }
                 }
                 int offset = 0;
@@ -362,9 +365,8 @@ namespace Lansabex
 
                 // A higher rate sits higher on screen, so yMax is the top edge of the rectangle.
                 RectangleF rect = new RectangleF(0f, yMax, width, yMin - yMax);
-                LinearGradientBrush brush = new LinearGradientBrush(rect, StaticList.BEGIN_VELOCITY_COLOR, StaticList.END_VELOCITY_COLOR, 180f);
-
-                g.FillRectangle(brush, rect);
+                using (LinearGradientBrush brush = new LinearGradientBrush(rect, StaticList.BEGIN_VELOCITY_COLOR, StaticList.END_VELOCITY_COLOR, 180f))
+                    g.FillRectangle(brush, rect);
                 g.DrawString(string.Format("{0}", this.result.GuideLine.CompVelocityMin), StaticList.TEXTINFO_DRAW_1.Font, new SolidBrush(StaticList.VELOCITY_FORE_COLOR), new PointF(0f, yMin));
                 g.DrawString(string.Format("{0}", this.result.GuideLine.CompVelocityMax), StaticList.TEXTINFO_DRAW_1.Font, new SolidBrush(StaticList.VELOCITY_FORE_COLOR), new PointF(0f, yMax - StaticList.TEXTINFO_DRAW_1.Font.Height));
             }
@@ -448,6 +450,8 @@ namespace Lansabex
                     g.DrawString(data[i], StaticList.TEXTINFO_DRAW_4.Font, new SolidBrush(Color.White), new PointF(width + ((StaticList.WIDTH_GAP * (((i * 2) + 1))) / (data.Length * 2)), offset + images[i].Height), StaticList.SF_N_C.Format());
                     g.DrawString(units[i], StaticList.TEXTINFO_DRAW_1.Font, new SolidBrush(Color.White), new PointF(width + ((StaticList.WIDTH_GAP * (((i * 2) + 1))) / (data.Length * 2)), offset + images[i].Height + StaticList.TEXTINFO_DRAW_6.Font.Height), StaticList.SF_N_C.Format());
                 }
+                foreach (Image image in images)
+                    image.Dispose();
             }
         }
     }

@@ -70,7 +70,8 @@ namespace Lansabex
             // gives y = 120 + yOffset.
             float y1 = (100 - GetValue(i + xOffset)) / 100F * height + yOffset;
             float y2 = (100 - GetValue(i + 1 + xOffset)) / 100F * height + yOffset;
-            g.DrawLine(new Pen(StaticList.RESPIRATION_COLOR, 3F), new PointF(i * xScale, y1), new PointF((i + 1) * xScale, y2));
+            using (Pen pen = new Pen(StaticList.RESPIRATION_COLOR, 3F))
+                g.DrawLine(pen, new PointF(i * xScale, y1), new PointF((i + 1) * xScale, y2));
         }
 
         private byte GetValue(int value)
@@ -176,7 +177,8 @@ namespace Lansabex
 
                         float y1 = (100 - value1) / 100F * height + yOffset;
                         float y2 = (100 - value2) / 100F * height + yOffset;
-                        g.DrawLine(new Pen(new SolidBrush(StaticList.RESPIRATION_COLOR), 3), new PointF((i - xScroll) * xScale, y1), new PointF((i + 1 - xScroll) * xScale, y2));
+                        using (Pen pen = new Pen(StaticList.RESPIRATION_COLOR, 3))
+                            g.DrawLine(pen, new PointF((i - xScroll) * xScale, y1), new PointF((i + 1 - xScroll) * xScale, y2));
                     }
                 }
 
@@ -305,9 +307,10 @@ namespace Lansabex
                 // Flow above the guideline maximum gets an extra image drawn over the peak.
                 if (respiration.MaxVolumePointList[i].Velocity > respiration.RespirationData.getVelocityMax(result.GuideLine))
                 {
-                    g.DrawImage(Resources.stomach_inflation, x - Resources.stomach_inflation.Width / 2F,
-                        y - Resources.stomach_inflation.Height, Resources.stomach_inflation.Width,
-                        Resources.stomach_inflation.Height);
+                    using (Image stomach = Resources.stomach_inflation)
+                        g.DrawImage(stomach, x - stomach.Width / 2F,
+                            y - stomach.Height, stomach.Width,
+                            stomach.Height);
                 }
             }
         }
@@ -370,6 +373,8 @@ namespace Lansabex
                         new PointF(width + (StaticList.WIDTH_GAP * ((i * 2) + 1) / (str.Length * 2)), (top + img[i].Height + StaticList.TEXTINFO_DRAW_6.Font.Height)),
                         StaticList.SF_N_C.Format());
                 }
+                foreach (Image image in img)
+                    image.Dispose();
             }
         }
     }

@@ -78,7 +78,9 @@ namespace Lansabex
                 gpx.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
                 // The title is drawn on every paint, two points larger than the default small
                 // font, at a fixed spot over the image.
-                gpx.DrawString(ResourceLib.mainTitle, new Font(StaticList.FONT_DEFAULT_SMALL.Name, StaticList.FONT_DEFAULT_SMALL.Size + 2, StaticList.FONT_DEFAULT_SMALL.Style), new SolidBrush(StaticList.TEXT_COLOR), new PointF(158, 172), StaticList.SF_N_N.Format());
+                using (Font font = new Font(StaticList.FONT_DEFAULT_SMALL.Name, StaticList.FONT_DEFAULT_SMALL.Size + 2, StaticList.FONT_DEFAULT_SMALL.Style))
+                using (SolidBrush brush = new SolidBrush(StaticList.TEXT_COLOR))
+                    gpx.DrawString(ResourceLib.mainTitle, font, brush, new PointF(158, 172), StaticList.SF_N_N.Format());
             }
             catch (Exception ex)
             {
