@@ -57,7 +57,7 @@ namespace Lansabex
         private CheckList checkList;
         private PracticeTime practiceTime;
         private StudentList studentList;
-        private bool digging = false;
+        private bool dragging = false;
         private FilterDescriptor valueFilter;
         private DetailListViewDataCellElement selectedStudent;
         private GuideLine guideline;
@@ -2280,14 +2280,14 @@ namespace Lansabex
 
         private void radListViewStudent_MouseEnter(object sender, EventArgs e)
         {
-            digging = false;
+            dragging = false;
             selectedStudent = null;
         }
         private void radListViewStudent_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
-                digging = true;
+                dragging = true;
                 selectedStudent = radListViewStudent.ElementTree.GetElementAtPoint(e.Location) as DetailListViewDataCellElement;
                 if (selectedStudent != null)
                 {
@@ -2296,14 +2296,14 @@ namespace Lansabex
             }
             else
             {
-                digging = false;
+                dragging = false;
                 selectedStudent = null;
             }
         }
 
         private void radListViewStudent_MouseLeave(object sender, EventArgs e)
         {
-            if (digging && selectedStudent != null)
+            if (dragging && selectedStudent != null)
             {
                 radListViewStudent.DoDragDrop(selectedStudent.Text, DragDropEffects.Move);
             }
@@ -2345,7 +2345,7 @@ namespace Lansabex
                 }
                 if (selectedStudent != null)
                 {
-                    digging = false;
+                    dragging = false;
                     selectedStudent = null;
                 }
             }
@@ -2371,7 +2371,7 @@ namespace Lansabex
                         if (selectedStudent != null)
                         {
                             selectedStudent = null;
-                            digging = false;
+                            dragging = false;
                         }
                     }
                 }
