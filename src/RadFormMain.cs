@@ -677,13 +677,13 @@ namespace Lansabex
                     }
                     else if (item.Name == "radMenuItemBluetoothAdd")
                     {
-                        BluetoothSetting abd = new BluetoothSetting();
-                        abd.Add();
+                        BluetoothSetting bluetoothSetting = new BluetoothSetting();
+                        bluetoothSetting.Add();
                     }
                     else if (item.Name == "radMenuItemBluetoothRemove")
                     {
-                        BluetoothSetting rmd = new BluetoothSetting();
-                        rmd.Remove();
+                        BluetoothSetting bluetoothSetting = new BluetoothSetting();
+                        bluetoothSetting.Remove();
                     }
                 }
             }
