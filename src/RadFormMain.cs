@@ -217,11 +217,11 @@ namespace Lansabex
             if (culture != Settings.Default.culture)
             {
                 // 파일 삭제
-                DirectoryInfo fileGuildLine = new DirectoryInfo(string.Format("{0}\\{1}", Application.StartupPath, "scenarioList.txt"));
-                DeleteFile(fileGuildLine);
+                DirectoryInfo fileScenarioList = new DirectoryInfo(string.Format("{0}\\{1}", Application.StartupPath, "scenarioList.txt"));
+                DeleteFile(fileScenarioList);
                 //파일 삭제
-                DirectoryInfo fileChecList = new DirectoryInfo(string.Format("{0}\\{1}", Application.StartupPath, "checkList.txt"));
-                DeleteFile(fileChecList);
+                DirectoryInfo fileCheckList = new DirectoryInfo(string.Format("{0}\\{1}", Application.StartupPath, "checkList.txt"));
+                DeleteFile(fileCheckList);
                 Program.restart = true;
                 Close();
             }
