@@ -39,7 +39,7 @@ namespace Lansabex
         private DockState dockStatePatientMonitor;
         private DockState dockStateChecklist;
         private DockState dockStateHistory;
-        private int match = 0;
+        private int connectedCount = 0;
         private long count = 0;
         private List<BluetoothDeviceInfo> deviceInfo;
         private BluetoothAddress[] address;
@@ -1042,7 +1042,7 @@ namespace Lansabex
 
         private void RadRibbonFormMain_connectionCompleted(object sender, EventArgs e)
         {
-            match++;
+            connectedCount++;
             Bluetooth device = sender as Bluetooth;
             try
             {        
@@ -1056,10 +1056,10 @@ namespace Lansabex
                                             (byte)ScenarioDescription.Pupil(scenario.FirstItem()[3]),
                                             255 });
 
-                    if (deviceInfo.Count == match)
+                    if (deviceInfo.Count == connectedCount)
                     {
                         Connected();
-                        match = 0;
+                        connectedCount = 0;
                     }
                 }
             }
