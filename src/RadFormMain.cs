@@ -2035,10 +2035,10 @@ namespace Lansabex
         {
             try
             {
-                string url = string.Format("{0}\\{1}", Application.StartupPath, fileName);
-                if (!unreadable && File.Exists(url))
+                string path = string.Format("{0}\\{1}", Application.StartupPath, fileName);
+                if (!unreadable && File.Exists(path))
                 {
-                    using (Stream stream = new FileStream(url, FileMode.Open, FileAccess.Read))
+                    using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
                     {
                         IFormatter formatter = new BinaryFormatter();
                         if (fileName == "guidelineList.txt")
@@ -2172,10 +2172,10 @@ namespace Lansabex
                 DirectoryInfo dir = new DirectoryInfo(string.Format("{0}\\{1}", StaticList.ROOT, Settings.Default.group));
                 if (dir.Exists)
                 {
-                    string url = string.Format("{0}\\{1}.txt", dir.FullName, Settings.Default.group);
-                    if (File.Exists(url))
+                    string path = string.Format("{0}\\{1}.txt", dir.FullName, Settings.Default.group);
+                    if (File.Exists(path))
                     {
-                        using (Stream stream = new FileStream(url, FileMode.Open, FileAccess.ReadWrite))
+                        using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
                         {
                             IFormatter formatter = new BinaryFormatter();
                             studentList = (StudentList)formatter.Deserialize(stream);
@@ -2218,10 +2218,10 @@ namespace Lansabex
                 DirectoryInfo dir = new DirectoryInfo(string.Format("{0}\\{1}", StaticList.ROOT, Settings.Default.group));
                 if (dir.Exists)
                 {
-                    string url = string.Format("{0}\\{1}.txt", dir.FullName, Settings.Default.group);
-                    if (File.Exists(url))
+                    string path = string.Format("{0}\\{1}.txt", dir.FullName, Settings.Default.group);
+                    if (File.Exists(path))
                     {
-                        using (Stream stream = new FileStream(url, FileMode.Open, FileAccess.ReadWrite))
+                        using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
                         {
                             IFormatter formatter = new BinaryFormatter();
                             studentList = (StudentList)formatter.Deserialize(stream);
