@@ -3119,44 +3119,44 @@ namespace Lansabex
                 {
                     string ecg = bluetooth[i].Result.selectedScenario().Ecg;
                     bluetooth[i].Result.PatientState.PR = (byte)ScenarioDescription.Pulse(bluetooth[i].Result.selectedScenario().Pulse);
-                    int hR = 0;
+                    int heartRate = 0;
 
                     if (ecg.Equals(ResourceLib.ecgCalse2))
                     {
-                        hR = 80;
+                        heartRate = 80;
                         bluetooth[i].Result.PatientState.IPeriodic = true;
                     }
                     else if (ecg.Equals(ResourceLib.ecgCalse3))
                     {
-                        hR = 60;
+                        heartRate = 60;
                         bluetooth[i].Result.PatientState.IPeriodic = false;
                     }
                     else if (ecg.Equals(ResourceLib.ecgCalse4))
                     {
-                        hR = 30;
+                        heartRate = 30;
                         bluetooth[i].Result.PatientState.IPeriodic = false;
                     }
                     else if (ecg.Equals(ResourceLib.ecgCalse5))
                     {
-                        hR = 120;
+                        heartRate = 120;
                         bluetooth[i].Result.PatientState.IPeriodic = true;
                     }
                     else if (ecg.Equals(ResourceLib.ecgCalse6))
                     {
-                        hR = 60;
+                        heartRate = 60;
                         bluetooth[i].Result.PatientState.IPeriodic = false;
                     }
                     else if (ecg.Equals(ResourceLib.ecgCalse7))
                     {
-                        hR = 80;
+                        heartRate = 80;
                         bluetooth[i].Result.PatientState.IPeriodic = true;
                     }
                     else
                     {
-                        hR = 60;
+                        heartRate = 60;
                     }
                     bluetooth[i].Result.PatientState.ECG = (byte)(ScenarioDescription.ECG(bluetooth[i].Result.selectedScenario().Ecg) - 1);
-                    bluetooth[i].Result.PatientState.HR = (decimal)hR;
+                    bluetooth[i].Result.PatientState.HR = (decimal)heartRate;
                     bluetooth[i].Result.PatientState.RR = Convert.ToInt16(bluetooth[i].Result.selectedScenario().Rr);
                     bluetooth[i].Result.PatientState.Defibrillation = bluetooth[i].Result.History.TotalCount;                    
                 }
