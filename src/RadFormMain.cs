@@ -3156,7 +3156,7 @@ namespace Lansabex
                         heartRate = 60;
                     }
                     bluetooth[i].Result.PatientState.ECG = (byte)(ScenarioDescription.ECG(bluetooth[i].Result.selectedScenario().Ecg) - 1);
-                    bluetooth[i].Result.PatientState.HR = (decimal)heartRate;
+                    bluetooth[i].Result.PatientState.HR = heartRate;
                     bluetooth[i].Result.PatientState.RR = Convert.ToInt16(bluetooth[i].Result.selectedScenario().Rr);
                     bluetooth[i].Result.PatientState.Defibrillation = bluetooth[i].Result.History.TotalCount;                    
                 }
