@@ -2387,7 +2387,7 @@ namespace Lansabex
         private void LoadGuideline()
         {
             guideline = new GuideLine(guidelineList.List[0].Value[0], guidelineList.List[0].Value[1], guidelineList.List[1].Value[0], guidelineList.List[1].Value[1], 10, guidelineList.List[2].Value[0],
-                                      guidelineList.List[3].Value[0], guidelineList.List[3].Value[1], guidelineList.List[4].Value[0], guidelineList.List[4].Value[1], 1000,   (byte)100,
+                                      guidelineList.List[3].Value[0], guidelineList.List[3].Value[1], guidelineList.List[4].Value[0], guidelineList.List[4].Value[1], 1000,   100,
                                       guidelineList.List[5].Value[0], guidelineList.List[6].Value[0]);
             if (bluetooth != null)
             {
