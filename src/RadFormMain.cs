@@ -3094,7 +3094,7 @@ namespace Lansabex
 
         private void commandBarToggleButtonECG_Click(object sender, EventArgs e)
         {
-            drawSignalECG.SetVisibility(0, commandBarToggleButtonECG.CheckState);
+            drawSignalECG.SetVisibility(DrawSignal.ECG, commandBarToggleButtonECG.CheckState);
         }
 
         private void commandBarToggleButtonPR_Click(object sender, EventArgs e)
