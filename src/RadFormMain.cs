@@ -1906,13 +1906,11 @@ namespace Lansabex
             {
                 bool[] layout = new bool[3];
                 int[] bit = new int[3];
-                int temp = 0;
                 for (int i = 0; i < 3; i++)
                 {
                     layout[i] = (commandBarStripElementGraphSetting.Items[i] as CommandBarToggleButton).ToggleState == ToggleState.On ? true : false;
                     if (layout[i])
                     {
-                        temp++;
                         bit[i] = 1;
                     }
                     else
