@@ -2844,13 +2844,13 @@ namespace Lansabex
                 else
                 {
                     UpdateHistory();
-                    History row = sender as History;
-                    if (row != null)
+                    History history = sender as History;
+                    if (history != null)
                     {
                         for (int i = 0; i < bluetooth.Length; i++)
                         {
 
-                            if (bluetooth[i].Result.History.Equals(row))
+                            if (bluetooth[i].Result.History.Equals(history))
                             {
                                 if (bluetooth[i].Result.History.Index < bluetooth[i].Result.ScenarioList.List.Count - 1)
                                 {
