@@ -2320,25 +2320,25 @@ namespace Lansabex
                     }
                 }
 
-                for (int child = 0; child < radListViewStudent.Items.Count; child++)
+                for (int row = 0; row < radListViewStudent.Items.Count; row++)
                 {
-                    radListViewStudent.Items[child].ForeColor = Color.White;
-                    radListViewStudent.Items[child].Image = Resources.user;
-                    radListViewStudent.Items[child].Font = new Font(radListViewStudent.Font.Name, radListViewStudent.Font.Size, FontStyle.Regular);
+                    radListViewStudent.Items[row].ForeColor = Color.White;
+                    radListViewStudent.Items[row].Image = Resources.user;
+                    radListViewStudent.Items[row].Font = new Font(radListViewStudent.Font.Name, radListViewStudent.Font.Size, FontStyle.Regular);
                     
-                    for (int parent = 0; parent < stagePanelList.Length; parent++)
+                    for (int stage = 0; stage < stagePanelList.Length; stage++)
                     {
-                        if (radListViewStudent.Items[child].Text == stagePanelList[parent].Student)
+                        if (radListViewStudent.Items[row].Text == stagePanelList[stage].Student)
                         {
-                            radListViewStudent.Items[child].ForeColor = StaticList.LINK_TEXT_COLOR;
-                            radListViewStudent.Items[child].Image = Resources.link_user;
-                            radListViewStudent.Items[child].Font = new Font(radListViewStudent.Font.Name, radListViewStudent.Font.Size, FontStyle.Italic);
+                            radListViewStudent.Items[row].ForeColor = StaticList.LINK_TEXT_COLOR;
+                            radListViewStudent.Items[row].Image = Resources.link_user;
+                            radListViewStudent.Items[row].Font = new Font(radListViewStudent.Font.Name, radListViewStudent.Font.Size, FontStyle.Italic);
                         }               
                     }
 
-                    if (selectedStudent != null && radListViewStudent.Items[child].Text == selectedStudent.Text)
+                    if (selectedStudent != null && radListViewStudent.Items[row].Text == selectedStudent.Text)
                     {
-                        radListViewStudent.SelectedIndex = child;
+                        radListViewStudent.SelectedIndex = row;
                     }                            
                 }
                 if (selectedStudent != null)
