@@ -1478,9 +1478,9 @@ namespace Lansabex
             this.Icon = global::Lansabex.Properties.Resources.lansabex;
             this.Name = "RadFormMain";
             this.ThemeName = "VisualStudio2012Dark";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RadRibbonFormMain_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.RadRibbonFormMain_FormClosed);
-            this.Load += new System.EventHandler(this.RadRibbonFormMain_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RadFormMain_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.RadFormMain_FormClosed);
+            this.Load += new System.EventHandler(this.RadFormMain_Load);
             ((System.ComponentModel.ISupportInitialize)(this.radButtonMultiView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radStatusStripMain)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radListViewHistory)).EndInit();

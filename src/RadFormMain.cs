@@ -109,7 +109,7 @@ namespace Lansabex
             UpdateData();
         }
 
-        private void RadRibbonFormMain_Load(object sender, EventArgs e)
+        private void RadFormMain_Load(object sender, EventArgs e)
         {
             BeginFind();
             Intro();
@@ -458,7 +458,7 @@ namespace Lansabex
                 StaticList.EXPANDED = false;
             }
         }
-        private void RadRibbonFormMain_UserMouseExpanding(object sender, EventArgs e)
+        private void RadFormMain_UserMouseExpanding(object sender, EventArgs e)
         {
             try
             {
@@ -998,7 +998,7 @@ namespace Lansabex
         /// <summary>
         /// Bluetooth 연결 및 조작
         /// </summary>
-        private void RadRibbonFormMain_DoWork(object sender, DoWorkEventArgs e)
+        private void RadFormMain_DoWork(object sender, DoWorkEventArgs e)
         {
             int i = Convert.ToInt32(e.Argument);
             if (!this.InvokeRequired)
@@ -1021,11 +1021,11 @@ namespace Lansabex
             }
             else
             {
-                DelegateInvoke d = new DelegateInvoke(RadRibbonFormMain_DoWork);
+                DelegateInvoke d = new DelegateInvoke(RadFormMain_DoWork);
                 this.Invoke(d, new object[] { sender, e });
             }
         }
-        private void RadRibbonFormMain_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void RadFormMain_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
@@ -1040,7 +1040,7 @@ namespace Lansabex
             }
         }
 
-        private void RadRibbonFormMain_connectionCompleted(object sender, EventArgs e)
+        private void RadFormMain_connectionCompleted(object sender, EventArgs e)
         {
             connectedCount++;
             Bluetooth device = sender as Bluetooth;
@@ -1233,7 +1233,7 @@ namespace Lansabex
             for (int i = 0; i < deviceInfo.Count; i++)
             {
                 bluetooth[i] = new Bluetooth(deviceInfo[i].DeviceAddress, deviceInfo[i].DeviceName, i);
-                bluetooth[i].connectionCompleted += new EventHandler(RadRibbonFormMain_connectionCompleted);                
+                bluetooth[i].connectionCompleted += new EventHandler(RadFormMain_connectionCompleted);                
                 bluetooth[i].Result.History.Added += new EventHandler(History_Added);
                 bluetooth[i].Result.GuideLine = guideline;
                 bluetooth[i].Result.ScenarioList = (ScenarioList)scenarioList.Clone();
@@ -1245,8 +1245,8 @@ namespace Lansabex
                 timer[i].Tick += new EventHandler(timer_Tick);
                 bgWorker[i] = new BackgroundWorker();
                 bgWorker[i].WorkerReportsProgress = true;
-                bgWorker[i].DoWork += new DoWorkEventHandler(RadRibbonFormMain_DoWork);
-                bgWorker[i].RunWorkerCompleted += new RunWorkerCompletedEventHandler(RadRibbonFormMain_RunWorkerCompleted);
+                bgWorker[i].DoWork += new DoWorkEventHandler(RadFormMain_DoWork);
+                bgWorker[i].RunWorkerCompleted += new RunWorkerCompletedEventHandler(RadFormMain_RunWorkerCompleted);
                 stagePanelList[i] = new StagePanel(bluetooth[i].Result);
                 stagePanelList[i].Name = string.Format("stagePanel{0}", i + 1);
                 stagePanelList[i].Order = i;
@@ -1258,7 +1258,7 @@ namespace Lansabex
                 stagePanelList[i].Click += new EventHandler(stagePanel_Click);
                 stagePanelList[i].UserDoubleClicked += new EventHandler(stagePanel_UserDoubleClicked);
                 stagePanelList[i].DragFinished += new EventHandler(stagePanel_dragFinished);
-                stagePanelList[i].UserMouseExpanding += new EventHandler(RadRibbonFormMain_UserMouseExpanding);                
+                stagePanelList[i].UserMouseExpanding += new EventHandler(RadFormMain_UserMouseExpanding);                
                 radPanelStage.Controls.Add(stagePanelList[i]);
 
                 radButtonSingle[i] = new RadButton();
@@ -2927,7 +2927,7 @@ namespace Lansabex
                 Process.Start(StaticList.ERR_REPORT_PATH);
             }
         }
-        private void RadRibbonFormMain_FormClosing(object sender, FormClosingEventArgs e)
+        private void RadFormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (Program.restart)
             {
@@ -2941,7 +2941,7 @@ namespace Lansabex
                 }
             }
         }
-        private void RadRibbonFormMain_FormClosed(object sender, FormClosedEventArgs e)
+        private void RadFormMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             RedockService docking = radDockRoot.GetService<RedockService>();
             // Perform a foreach through all dock windows in the radDockRoot.DockWindows collection
