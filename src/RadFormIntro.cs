@@ -73,14 +73,14 @@ namespace Lansabex
         {
             try
             {
-                var gpx = e.Graphics;
-                gpx.SmoothingMode = SmoothingMode.AntiAlias;
-                gpx.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
+                var graphics = e.Graphics;
+                graphics.SmoothingMode = SmoothingMode.AntiAlias;
+                graphics.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
                 // The title is drawn on every paint, two points larger than the default small
                 // font, at a fixed spot over the image.
                 using (Font font = new Font(StaticList.FONT_DEFAULT_SMALL.Name, StaticList.FONT_DEFAULT_SMALL.Size + 2, StaticList.FONT_DEFAULT_SMALL.Style))
                 using (SolidBrush brush = new SolidBrush(StaticList.TEXT_COLOR))
-                    gpx.DrawString(ResourceLib.mainTitle, font, brush, new PointF(158, 172), StaticList.SF_N_N.Format());
+                    graphics.DrawString(ResourceLib.mainTitle, font, brush, new PointF(158, 172), StaticList.SF_N_N.Format());
             }
             catch (Exception ex)
             {
