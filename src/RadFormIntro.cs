@@ -122,9 +122,9 @@ namespace Lansabex
             this.labelVersion.BackColor = Color.Transparent;
             this.labelVersion.Font = new Font("Segoe UI", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.labelVersion.ForeColor = Color.White;
-            this.labelVersion.Location = new Point(0x1f, 0x19c);
+            this.labelVersion.Location = new Point(31, 412);
             this.labelVersion.Name = "labelVersion";
-            this.labelVersion.Size = new Size(0x66, 20);
+            this.labelVersion.Size = new Size(102, 20);
             this.labelVersion.TabIndex = 1;
             this.labelVersion.Text = "Version 1.0.0.0";
             this.radProgressBarIntro.Dock = DockStyle.Bottom;
