@@ -2157,7 +2157,7 @@ namespace Lansabex
             radListViewStudent.FilterDescriptors.Add(valueFilter);
             (radLabelSearch.GetChildAt(0).GetChildAt(0) as Telerik.WinControls.Primitives.FillPrimitive).BackColor = radTextBoxSearch.BackColor;
             radTextBoxSearch.TextChanged += new EventHandler(radTextBoxSearch_TextChanged);
-            radMenuItemRegistration.Click += new EventHandler(radButtonElementStudent_Click);
+            radMenuItemRegistration.Click += new EventHandler(RadMenuItemRegistration_Click);
             radListViewStudent.CellFormatting += new ListViewCellFormattingEventHandler(radListViewStudent_CellFormatting);
             radListViewStudent.SizeChanged += new EventHandler(radListViewStudent_SizeChanged);
             radListViewStudent.MouseEnter += new EventHandler(radListViewStudent_MouseEnter);
@@ -2208,7 +2208,7 @@ namespace Lansabex
                 radListViewStudent.Columns[i].Width = (float)radListViewStudent.Width / radListViewStudent.Columns.Count;
             }
         }
-        private void radButtonElementStudent_Click(object sender, EventArgs e)
+        private void RadMenuItemRegistration_Click(object sender, EventArgs e)
         {
             CreateRibbonForm(new RadRibbonFormStudent(studentList));
             try
