@@ -1865,7 +1865,7 @@ namespace Lansabex
         {
             try
             {
-                int count = 0;
+                int offCount = 0;
                 CommandBarToggleButton toggle = sender as CommandBarToggleButton;
                 if (toggle != null)
                 {
@@ -1873,19 +1873,19 @@ namespace Lansabex
                     {
                         if (commandBarToggleButtonGraphCompression.ToggleState == ToggleState.Off)
                         {
-                            count++;
+                            offCount++;
                         }
                         if (commandBarToggleButtonGraphHistory.ToggleState == ToggleState.Off)
                         {
-                            count++;
+                            offCount++;
                         }
                         if (commandBarToggleButtonGraphRespiration.ToggleState == ToggleState.Off)
                         {
-                            count++;
+                            offCount++;
                         }
                     }
                 }
-                if (count == 2)
+                if (offCount == 2)
                 {
                     args.Cancel = true;
                 }
