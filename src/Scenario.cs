@@ -163,20 +163,20 @@ namespace Lansabex
                 this.index = index;
 
                 /// Select 아이템 표시
-                for (int list = 0; list < this.radListViewScenario.Items.Count; list++)
+                for (int row = 0; row < this.radListViewScenario.Items.Count; row++)
                 {
                     // GetElement returns null for items that have no visual element, so only those
                     // items get a border here. The others are marked in VisualItemFormatting when
                     // their element is created.
-                    if (this.radListViewScenario.ListViewElement.ViewElement.GetElement(radListViewScenario.Items[list]) != null)
+                    if (this.radListViewScenario.ListViewElement.ViewElement.GetElement(radListViewScenario.Items[row]) != null)
                     {
-                        if (list == this.index)
+                        if (row == this.index)
                         {
-                            this.radListViewScenario.ListViewElement.ViewElement.GetElement(radListViewScenario.Items[list]).BorderColor = StaticList.SCENARIO_SELECTED_COLOR;
+                            this.radListViewScenario.ListViewElement.ViewElement.GetElement(radListViewScenario.Items[row]).BorderColor = StaticList.SCENARIO_SELECTED_COLOR;
                         }
                         else
                         {
-                            this.radListViewScenario.ListViewElement.ViewElement.GetElement(radListViewScenario.Items[list]).BorderColor = Color.Transparent;
+                            this.radListViewScenario.ListViewElement.ViewElement.GetElement(radListViewScenario.Items[row]).BorderColor = Color.Transparent;
                         }
                     }
                 }
