@@ -31,7 +31,7 @@ namespace Lansabex
         /// Each accepted frame is 12 bytes, copied into the 12 fields of DataList in index order 0
         /// to 11.
         /// </summary>
-        const int dataLenght = 12;
+        const int dataLength = 12;
         /// <summary>
         /// A frame counts as valid only when its twelfth byte, index 11, equals this value; other
         /// reads repeat the previous frame.
@@ -226,7 +226,7 @@ namespace Lansabex
         /// </summary>
         void Read(object device)
         {
-            DateTime serial = DateTime.Now;
+            DateTime start = DateTime.Now;
             // Locking on this keeps a second queued Read for the same instance from running its
             // loop alongside the first.
             lock (this)
@@ -238,7 +238,7 @@ namespace Lansabex
                     try
                     {
                         DateTime current = DateTime.Now;
-                        timeSpan = current-serial;
+                        timeSpan = current-start;
                         // A read of no bytes means the manikin closed the link; a read of fewer than
                         // 12 bytes is no frame and counts as an invalid one.
                         int read = stream.Read(buffer, 0, bufferSize);
@@ -253,10 +253,10 @@ namespace Lansabex
                         // the link stays drained without recording data.
                         if (updatable)
                         {                            
-                            if (read >= dataLenght && buffer[11] == stopBit)   //[전송] : 유효한 데이타인지 확인
+                            if (read >= dataLength && buffer[11] == stopBit)   //[전송] : 유효한 데이타인지 확인
                             {  
                                 count++;                             
-                                for (int i = 0; i < dataLenght; i++)
+                                for (int i = 0; i < dataLength; i++)
                                     data[i] = buffer[i];
                                 result.dList.Add(data);
                             }
@@ -292,10 +292,10 @@ namespace Lansabex
             {
                 if (result.dList != null && result.dList.Count != 0)
                 {
-                    int count = result.dList.Count - 1;
-                    result.Compression.Update(new byte[]{result.dList[count].depth,result.dList[count].handPosition},result.TimeInfo,result.dList,result.GuideLine);
+                    int last = result.dList.Count - 1;
+                    result.Compression.Update(new byte[]{result.dList[last].depth,result.dList[last].handPosition},result.TimeInfo,result.dList,result.GuideLine);
                     result.History.Update(result.dList);
-                    result.Respiration.Update(new byte[]{result.dList[count].volume,result.dList[count].respiratoryRate},result.TimeInfo,result.dList, result.GuideLine);
+                    result.Respiration.Update(new byte[]{result.dList[last].volume,result.dList[last].respiratoryRate},result.TimeInfo,result.dList, result.GuideLine);
                 }
             }
             catch (Exception ex)
