@@ -57,10 +57,10 @@ namespace Lansabex
         /// Ordinal prefix match on the device name; a null name would throw here and end the whole
         /// scan through the catch.
         /// </summary>
-        bool CheckedName(string DeviceName)
+        bool CheckedName(string deviceName)
         {
-            return DeviceName.StartsWith("CPTA", StringComparison.Ordinal) || DeviceName.StartsWith("CPEA", StringComparison.Ordinal) || DeviceName.StartsWith("SEEM1", StringComparison.Ordinal)
-                   || DeviceName.StartsWith("SEEM2", StringComparison.Ordinal);      
+            return deviceName.StartsWith("CPTA", StringComparison.Ordinal) || deviceName.StartsWith("CPEA", StringComparison.Ordinal) || deviceName.StartsWith("SEEM1", StringComparison.Ordinal)
+                   || deviceName.StartsWith("SEEM2", StringComparison.Ordinal);      
         }
         /// <summary>
         /// A device counts as reachable if a service record lookup on its first installed service
