@@ -48,8 +48,8 @@ static class Program
             {
                 while (client.Available > 0)
                 {
-                    got += client.Receive(command, got, 7 - got, SocketFlags.None);
-                    if (got < 7)
+                    got += client.Receive(command, got, command.Length - got, SocketFlags.None);
+                    if (got < command.Length)
                         continue;
                     got = 0;
                     Console.WriteLine(string.Join(" ", command));
