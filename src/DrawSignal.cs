@@ -113,7 +113,7 @@ namespace Lansabex
                 cursor = (cursor + 1) % trace[0].Length;
                 time += step;
                 long n = (long)(time * waveState.beatsPerSecond);
-                if (n != lastBeat && on && patientState.IPeriodic)
+                if (n != lastBeat && on && patientState.IsPeriodic)
                     beat.soundPlayer.Play();
                 lastBeat = n;
             }

@@ -2666,7 +2666,7 @@ namespace Lansabex
             {
                 item.Group = dataItemGroup;
             }
-            item.CheckState = checkListRow.ChekState ? ToggleState.On : ToggleState.Off;
+            item.CheckState = checkListRow.CheckState ? ToggleState.On : ToggleState.Off;
             radListViewChecklist.Items.Add(item);
         }
 
@@ -2707,13 +2707,13 @@ namespace Lansabex
                                 bluetooth[currentStage].Result.History.List.RemoveAt(i);
                             }
                         }
-                        bluetooth[currentStage].Result.CheckList.List[e.ListViewElement.SelectedIndex].ChekState = false;
+                        bluetooth[currentStage].Result.CheckList.List[e.ListViewElement.SelectedIndex].CheckState = false;
                         bluetooth[currentStage].Result.CheckList.List[e.ListViewElement.SelectedIndex].setTime(-1);
                     }
                     else
                     {
                         bluetooth[currentStage].Result.History.List.Add(new HistoryRow(1, bluetooth[currentStage].Result.dList.Count, string.Format("{0}", e.Item.Text)));
-                        bluetooth[currentStage].Result.CheckList.List[e.ListViewElement.SelectedIndex].ChekState = true;
+                        bluetooth[currentStage].Result.CheckList.List[e.ListViewElement.SelectedIndex].CheckState = true;
                         bluetooth[currentStage].Result.CheckList.List[e.ListViewElement.SelectedIndex].setTime(bluetooth[currentStage].Result.dList.Count);
                     }
                     radLabelChecklistResult.Text = string.Format("{0} / {1}", bluetooth[currentStage].Result.CheckList.TotalScore(), bluetooth[currentStage].Result.CheckList.TotalCriteria());
@@ -3122,32 +3122,32 @@ namespace Lansabex
                     if (ecg.Equals(ResourceLib.ecgCalse2))
                     {
                         heartRate = 80;
-                        bluetooth[i].Result.PatientState.IPeriodic = true;
+                        bluetooth[i].Result.PatientState.IsPeriodic = true;
                     }
                     else if (ecg.Equals(ResourceLib.ecgCalse3))
                     {
                         heartRate = 60;
-                        bluetooth[i].Result.PatientState.IPeriodic = false;
+                        bluetooth[i].Result.PatientState.IsPeriodic = false;
                     }
                     else if (ecg.Equals(ResourceLib.ecgCalse4))
                     {
                         heartRate = 30;
-                        bluetooth[i].Result.PatientState.IPeriodic = false;
+                        bluetooth[i].Result.PatientState.IsPeriodic = false;
                     }
                     else if (ecg.Equals(ResourceLib.ecgCalse5))
                     {
                         heartRate = 120;
-                        bluetooth[i].Result.PatientState.IPeriodic = true;
+                        bluetooth[i].Result.PatientState.IsPeriodic = true;
                     }
                     else if (ecg.Equals(ResourceLib.ecgCalse6))
                     {
                         heartRate = 60;
-                        bluetooth[i].Result.PatientState.IPeriodic = false;
+                        bluetooth[i].Result.PatientState.IsPeriodic = false;
                     }
                     else if (ecg.Equals(ResourceLib.ecgCalse7))
                     {
                         heartRate = 80;
-                        bluetooth[i].Result.PatientState.IPeriodic = true;
+                        bluetooth[i].Result.PatientState.IsPeriodic = true;
                     }
                     else
                     {

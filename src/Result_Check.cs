@@ -103,7 +103,7 @@ namespace Lansabex
         }        
         
         bool chekState;
-        public bool ChekState
+        public bool CheckState
         {
             get { return chekState; }
             set { chekState = value; }

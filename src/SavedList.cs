@@ -163,7 +163,7 @@ namespace Lansabex
             set { hr = value; }
         }
 
-        public bool IPeriodic
+        public bool IsPeriodic
         {
             get { return isPeriodic; }
             set { isPeriodic = value; }

@@ -139,7 +139,7 @@ namespace Lansabex.Tests
                     .Select(points => points.Select(p => p.Y).Distinct().Count()).ToArray();
             };
 
-            PatientState sinus = new PatientState("Sinus", 0, 80, 80, 12) { IPeriodic = true };
+            PatientState sinus = new PatientState("Sinus", 0, 80, 80, 12) { IsPeriodic = true };
             monitor.SetPatientState(sinus);
             monitor.waveState.SelectECG(sinus.ECG, (float)sinus.HR / 60);
             monitor.Reset();
