@@ -59,7 +59,7 @@ namespace Lansabex
 			return depthTable[0];
 		}
 
-		public int getInsufficentDepth()
+		public int getInsufficientDepth()
 		{
 			return depthTable[1];
 		}

@@ -124,7 +124,7 @@ namespace Lansabex
                 Table(g, font, ref y, ResourceLib.compression,
                     new[] { ResourceLib.totalCompCount, s.CompCount },
                     new[] { ResourceLib.tableTitle4, string.Format("{0} {1} {2}", Unit.ConvertLength(c.getAverageDepth()), settings.unit_length, c.getErrorOffset(result.GuideLine)) },
-                    new[] { ResourceLib.tableTitle6, string.Format("{0} {1} / {2} {3} / {4} {5}", ResourceLib.depthN, c.getNormalDepth(), ResourceLib.depthL, c.getInsufficentDepth(), ResourceLib.depthH, c.getExcessiveDepth()) },
+                    new[] { ResourceLib.tableTitle6, string.Format("{0} {1} / {2} {3} / {4} {5}", ResourceLib.depthN, c.getNormalDepth(), ResourceLib.depthL, c.getInsufficientDepth(), ResourceLib.depthH, c.getExcessiveDepth()) },
                     new[] { ResourceLib.tableTitle5, string.Format("{0} {1}", s.AverageCompVelocity, ResourceLib.unit_comp_velocity) },
                     new[] { ResourceLib.correctPosition, s.CorrectPosition + " %" },
                     new[] { ResourceLib.tableTitle2, string.Format("{0} {1} / {2} {3}", ResourceLib.release_ok, c.getCompleteRelease(), ResourceLib.release_ng, c.getIncompleteRelease()) },
@@ -133,8 +133,8 @@ namespace Lansabex
                     new[] { ResourceLib.tableTitle10, c.getTotalAccuracy() + " %" });
                 Table(g, font, ref y, ResourceLib.respiration,
                     new[] { ResourceLib.totalRespCount, s.RespCount },
-                    new[] { ResourceLib.tableTitle7, string.Format("{0} {1} ({2} {3} / {4} {5} / {6} {7})", s.AverageVolume, ResourceLib.unit_resp_volume, ResourceLib.volumeN, r.getNormalVolume(), ResourceLib.volumeL, r.getInsufficentVolume(), ResourceLib.volumeH, r.getExcessiveVolume()) },
-                    new[] { ResourceLib.respTime, string.Format("{0} {1} / {2} {3} / {4} {5}", ResourceLib.timeN, r.getNormalTime(), ResourceLib.timeL, r.getInsufficentTime(), ResourceLib.timeH, r.getExcessiveTime()) },
+                    new[] { ResourceLib.tableTitle7, string.Format("{0} {1} ({2} {3} / {4} {5} / {6} {7})", s.AverageVolume, ResourceLib.unit_resp_volume, ResourceLib.volumeN, r.getNormalVolume(), ResourceLib.volumeL, r.getInsufficientVolume(), ResourceLib.volumeH, r.getExcessiveVolume()) },
+                    new[] { ResourceLib.respTime, string.Format("{0} {1} / {2} {3} / {4} {5}", ResourceLib.timeN, r.getNormalTime(), ResourceLib.timeL, r.getInsufficientTime(), ResourceLib.timeH, r.getExcessiveTime()) },
                     new[] { ResourceLib.tableTitle9, string.Format("{0} {1} / {2} {3} / {4} {5}", ResourceLib.flowRateN, r.getProper(), ResourceLib.flowRateL, r.getSlow(), ResourceLib.flowRateH, r.getFast()) },
                     new[] { ResourceLib.tableTitle8, string.Format("{0} {1}", s.VentilationPerMinute, ResourceLib.unit_resp_vpm) },
                     new[] { ResourceLib.accuracy, r.getTotalAccuracy() + " %" });

@@ -65,7 +65,7 @@ namespace Lansabex
             return timeTable[0];
         }
 
-        public int getInsufficentTime()
+        public int getInsufficientTime()
         {
             return timeTable[1];
         }
@@ -134,7 +134,7 @@ namespace Lansabex
             return volTable[0];
         }
 
-        public int getInsufficentVolume()
+        public int getInsufficientVolume()
         {
             return volTable[1];
         }
