@@ -10,10 +10,10 @@ namespace Lansabex
         public List<ResultCycle>[] resultCycles = null;
         /// <summary>
         /// Builds one time-ordered list of peaks per device, in the same order as the bluetooth
-        /// array. It also allocates resultCycles at that length, and the array Step_3 writes into
+        /// array. It also allocates resultCycles at that length, and the array PairRuns writes into
         /// it, so this overload must run first. Returns null for a null or empty array.
         /// </summary>
-        public List<Number>[] Step_1(Bluetooth[] bluetooth)
+        public List<Number>[] GetPeaks(Bluetooth[] bluetooth)
         {
             List<Number>[] result = null;
             if (bluetooth != null)
@@ -35,7 +35,7 @@ namespace Lansabex
                             result[j].Add(new Number(1, bluetooth[j].Result.Respiration.MaxVolumePointList[i].X, bluetooth[j].Result.Respiration.MaxVolumePointList[i].Volume));
                         }
                         // List.Sort is not stable, so a compression and a breath at the same time
-                        // may come out in either order. That can split or merge runs in Step_2.
+                        // may come out in either order. That can split or merge runs in GetRuns.
                         result[j].Sort((A, B) =>
                         {
                             if (A.time > B.time)
@@ -50,7 +50,7 @@ namespace Lansabex
             }
             return result;
         }
-        public List<Cycle>[] Step_2(List<Number>[] numbers)
+        public List<Cycle>[] GetRuns(List<Number>[] numbers)
         {
             List<Cycle>[] result = null;
             if (numbers != null)
@@ -62,20 +62,20 @@ namespace Lansabex
                     {
                         result[j] = new List<Cycle>();
                         // -1 matches no id, so the first peak always opens a new run.
-                        int prevBit = -1;
+                        int prevId = -1;
                         for (int i = 0; i < numbers[j].Count; i++)
                         {
                             // A new Cycle starts only when the kind changes, so each Cycle holds
                             // one kind only. For example, peaks C C C R R C give three runs: 3
                             // compressions, 2 breaths, 1 compression.
-                            if (prevBit != numbers[j][i].id)
+                            if (prevId != numbers[j][i].id)
                             {
                                 if (numbers[j][i].id == 0)
                                     result[j].Add(new Cycle(0));
                                 else if (numbers[j][i].id == 1)
                                     result[j].Add(new Cycle(1));
                             }
-                            prevBit = numbers[j][i].id;
+                            prevId = numbers[j][i].id;
                             // Only ids 0 and 1 open a run, so peaks with any other id before the
                             // first run are dropped.
                             if (result[j].Count > 0)
@@ -97,7 +97,7 @@ namespace Lansabex
             }
             return result;
         }
-        public void Step_3(List<Cycle>[] cycles)
+        public void PairRuns(List<Cycle>[] cycles)
         {
             if (cycles != null)
             {
@@ -121,11 +121,11 @@ namespace Lansabex
                                     // taking the larger value of each field merges the pair. For
                                     // example, 30 compressions at average depth 50 plus 2 breaths
                                     // at average volume 500 give 30, 2, 50, 500.
-                                    int avgCompCnt = cycles[j][i].compCnt > cycles[j][i + 1].compCnt ? cycles[j][i].compCnt : cycles[j][i + 1].compCnt;
-                                    int avgRespCnt = cycles[j][i].respCnt > cycles[j][i + 1].respCnt ? cycles[j][i].respCnt : cycles[j][i + 1].respCnt;
+                                    int compCnt = cycles[j][i].compCnt > cycles[j][i + 1].compCnt ? cycles[j][i].compCnt : cycles[j][i + 1].compCnt;
+                                    int respCnt = cycles[j][i].respCnt > cycles[j][i + 1].respCnt ? cycles[j][i].respCnt : cycles[j][i + 1].respCnt;
                                     float avgDepth = cycles[j][i].getAverageDepth() > cycles[j][i + 1].getAverageDepth() ? cycles[j][i].getAverageDepth() : cycles[j][i + 1].getAverageDepth();
                                     float avgVolume = cycles[j][i].getAverageVolume() > cycles[j][i + 1].getAverageVolume() ? cycles[j][i].getAverageVolume() : cycles[j][i + 1].getAverageVolume();
-                                    resultCycles[j].Add(new ResultCycle(cycle, avgCompCnt, avgRespCnt, avgDepth, avgVolume));
+                                    resultCycles[j].Add(new ResultCycle(cycle, compCnt, respCnt, avgDepth, avgVolume));
                                 }
                                 else
                                 {
@@ -234,7 +234,7 @@ namespace Lansabex
         {
             try
             {
-                Step_3(Step_2(Step_1(bluetooth)));
+                PairRuns(GetRuns(GetPeaks(bluetooth)));
             }
             catch (Exception e)
             {
@@ -246,7 +246,7 @@ namespace Lansabex
         /// Single-result form of the same pipeline. It returns null for a null result and does not
         /// touch resultCycles.
         /// </summary>
-        public List<Number> Step_1(Result result)
+        public List<Number> GetPeaks(Result result)
         {
             List<Number> resultList = null;
             if (result != null)
@@ -272,34 +272,34 @@ namespace Lansabex
             }
             return resultList;
         }
-        public List<Cycle> Step_2(List<Number> number)
+        public List<Cycle> GetRuns(List<Number> numbers)
         {
             List<Cycle> resultList = null;
-            if (number != null)
+            if (numbers != null)
             {
                 resultList = new List<Cycle>();
-                int prevBit = -1;
-                for (int i = 0; i < number.Count; i++)
+                int prevId = -1;
+                for (int i = 0; i < numbers.Count; i++)
                 {
-                    if (prevBit != number[i].id)
+                    if (prevId != numbers[i].id)
                     {
-                        if (number[i].id == 0)
+                        if (numbers[i].id == 0)
                             resultList.Add(new Cycle(0));
-                        else if (number[i].id == 1)
+                        else if (numbers[i].id == 1)
                             resultList.Add(new Cycle(1));
                     }
-                    prevBit = number[i].id;
+                    prevId = numbers[i].id;
                     if (resultList.Count > 0)
                     {
-                        if (number[i].id == 0)
+                        if (numbers[i].id == 0)
                         {
                             resultList[resultList.Count - 1].compCnt++;
-                            resultList[resultList.Count - 1].sumDepth += number[i].value;
+                            resultList[resultList.Count - 1].sumDepth += numbers[i].value;
                         }
-                        else if (number[i].id == 1)
+                        else if (numbers[i].id == 1)
                         {
                             resultList[resultList.Count - 1].respCnt++;
-                            resultList[resultList.Count - 1].sumVolume += number[i].value;
+                            resultList[resultList.Count - 1].sumVolume += numbers[i].value;
                         }
                     }
                 }
@@ -310,29 +310,29 @@ namespace Lansabex
         /// Same pairing as the array overload, but it returns a new list instead of filling
         /// resultCycles. A null input gives null; an empty input gives an empty list.
         /// </summary>
-        public List<ResultCycle> Step_3(List<Cycle> cycle)
+        public List<ResultCycle> PairRuns(List<Cycle> cycles)
         {
             List<ResultCycle> resultList = null;
-            if (cycle != null)
+            if (cycles != null)
             {
                 resultList = new List<ResultCycle>();
                 int cycleCnt = 0;
-                for (int i = 0; i < cycle.Count; i++)
+                for (int i = 0; i < cycles.Count; i++)
                 {
                     if (i % 2 == 0)
                     {
                         cycleCnt++;
-                        if (i != cycle.Count - 1)
+                        if (i != cycles.Count - 1)
                         {
-                            int avgCompCnt = cycle[i].compCnt > cycle[i + 1].compCnt ? cycle[i].compCnt : cycle[i + 1].compCnt;
-                            int avgRespCnt = cycle[i].respCnt > cycle[i + 1].respCnt ? cycle[i].respCnt : cycle[i + 1].respCnt;
-                            float avgDepth = cycle[i].getAverageDepth() > cycle[i + 1].getAverageDepth() ? cycle[i].getAverageDepth() : cycle[i + 1].getAverageDepth();
-                            float avgVolume = cycle[i].getAverageVolume() > cycle[i + 1].getAverageVolume() ? cycle[i].getAverageVolume() : cycle[i + 1].getAverageVolume();
-                            resultList.Add(new ResultCycle(cycleCnt, avgCompCnt, avgRespCnt, avgDepth, avgVolume));
+                            int compCnt = cycles[i].compCnt > cycles[i + 1].compCnt ? cycles[i].compCnt : cycles[i + 1].compCnt;
+                            int respCnt = cycles[i].respCnt > cycles[i + 1].respCnt ? cycles[i].respCnt : cycles[i + 1].respCnt;
+                            float avgDepth = cycles[i].getAverageDepth() > cycles[i + 1].getAverageDepth() ? cycles[i].getAverageDepth() : cycles[i + 1].getAverageDepth();
+                            float avgVolume = cycles[i].getAverageVolume() > cycles[i + 1].getAverageVolume() ? cycles[i].getAverageVolume() : cycles[i + 1].getAverageVolume();
+                            resultList.Add(new ResultCycle(cycleCnt, compCnt, respCnt, avgDepth, avgVolume));
                         }
                         else
                         {
-                            resultList.Add(new ResultCycle(cycleCnt, cycle[i].compCnt, cycle[i].respCnt, cycle[i].getAverageDepth(), cycle[i].getAverageVolume()));
+                            resultList.Add(new ResultCycle(cycleCnt, cycles[i].compCnt, cycles[i].respCnt, cycles[i].getAverageDepth(), cycles[i].getAverageVolume()));
                         }
                     }
                 }
@@ -347,7 +347,7 @@ namespace Lansabex
         {
             try
             {
-                return Step_3(Step_2(Step_1(result)));
+                return PairRuns(GetRuns(GetPeaks(result)));
             }
             catch (Exception e)
             {
