@@ -319,7 +319,7 @@ namespace Lansabex
         public int getTotalAccuracy()
         {
             if (getCount() != 0)
-                return Convert.ToInt32((float)getAccurateCount() / (float)getCount() * 100);
+                return Convert.ToInt32((float)getAccurateCount() / getCount() * 100);
 
             return 0;
         }

@@ -19,7 +19,7 @@ namespace Lansabex
         {
             // The ECG text must be one the reverse lookup knows; otherwise it returns -1 and the
             // list indexer throws.
-            this.icon = ScenarioDescription.ICON[ScenarioDescription.ECG((object)ecg)];
+            this.icon = ScenarioDescription.ICON[ScenarioDescription.ECG(ecg)];
             this.ecg = ecg;
             this.pulse = pulse;
             this.rr = rr;
