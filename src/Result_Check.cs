@@ -118,8 +118,7 @@ namespace Lansabex
         {
             if (count != -1)
             {
-                TimeInfo timeInfo = new TimeInfo(count);
-                return timeInfo.getTime();
+                return new TimeInfo(count).getTime();
             }
             else
                 return "-";
@@ -138,8 +137,7 @@ namespace Lansabex
       
         public object Clone()
         {
-            CheckListRow row = this.MemberwiseClone() as CheckListRow;                        
-            return row;
+            return this.MemberwiseClone();
         }
     }
 }
