@@ -157,7 +157,7 @@ namespace Lansabex
         {            
             velocityList.Add(count);
             
-            if ( velocityList.Count == 5 )
+            if ( velocityList.Count == MAX )
             {
                 compressionData.setVelocity(Convert.ToInt32(1200 * 4 /(velocityList[4] - velocityList[0])));
                 velocityList.RemoveAt(0);
