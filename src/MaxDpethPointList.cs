@@ -13,13 +13,10 @@ namespace Lansabex
         private int position;
         private int velocity;
 
-        /// <summary>
-        /// The y argument is stored as depth.
-        /// </summary>
-        public MaxDpethPointList(int x, int y, int position, int velocity)
+        public MaxDpethPointList(int x, int depth, int position, int velocity)
         {
             this.x = x;
-            this.depth = y;
+            this.depth = depth;
             this.position = position;
             this.velocity = velocity;
         }
