@@ -36,20 +36,20 @@ namespace Lansabex
         /// Matches the text exactly, so any change to the resource strings breaks lookups of saved
         /// text. A null argument throws on ToString.
         /// </summary>
-        public static int ECG(object idx)
+        public static int ECG(object text)
         {
             int ret = -1;
 
 
             // If two resource strings are equal, the first match wins and the later index can
             // never be returned.
-            if (idx.ToString() == ResourceLib.ecgCalse1) { ret = 0; }
-            else if (idx.ToString() == ResourceLib.ecgCalse2) { ret = 1; }
-            else if (idx.ToString() == ResourceLib.ecgCalse3) { ret = 2; }
-            else if (idx.ToString() == ResourceLib.ecgCalse4) { ret = 3; }
-            else if (idx.ToString() == ResourceLib.ecgCalse5) { ret = 4; }
-            else if (idx.ToString() == ResourceLib.ecgCalse6) { ret = 5; }
-            else if (idx.ToString() == ResourceLib.ecgCalse7) { ret = 6; }
+            if (text.ToString() == ResourceLib.ecgCalse1) { ret = 0; }
+            else if (text.ToString() == ResourceLib.ecgCalse2) { ret = 1; }
+            else if (text.ToString() == ResourceLib.ecgCalse3) { ret = 2; }
+            else if (text.ToString() == ResourceLib.ecgCalse4) { ret = 3; }
+            else if (text.ToString() == ResourceLib.ecgCalse5) { ret = 4; }
+            else if (text.ToString() == ResourceLib.ecgCalse6) { ret = 5; }
+            else if (text.ToString() == ResourceLib.ecgCalse7) { ret = 6; }
 
             return ret;
         }
@@ -72,11 +72,11 @@ namespace Lansabex
             return ret;
         }
 
-        public static int Pulse(object idx)
+        public static int Pulse(object text)
         {
             int ret = -1;
 
-            switch (idx.ToString())
+            switch (text.ToString())
             {
                 case "0": ret = 0; break; 
                 case "80" : ret = 80; break; 
@@ -102,10 +102,10 @@ namespace Lansabex
             return ret;
         }
 
-        public static int RR(object idx)
+        public static int RR(object text)
         {
             int ret = -1;
-            switch (idx.ToString())
+            switch (text.ToString())
             {
                 case "0": ret = 0; break;
                 case "12": ret = 1; break;
@@ -133,14 +133,14 @@ namespace Lansabex
             return ret;
         }
 
-        public static int Pupil(object idx)
+        public static int Pupil(object text)
         {
             int ret = -1;
 
-            if (idx.ToString() == ResourceLib.pupilCase1) { ret = 0; }
-            else if (idx.ToString() == ResourceLib.pupilCase2) { ret = 1; }
-            else if (idx.ToString() == ResourceLib.pupilCase3) { ret = 2; }
-            else if (idx.ToString() == ResourceLib.pupilCase4) { ret = 5; }
+            if (text.ToString() == ResourceLib.pupilCase1) { ret = 0; }
+            else if (text.ToString() == ResourceLib.pupilCase2) { ret = 1; }
+            else if (text.ToString() == ResourceLib.pupilCase3) { ret = 2; }
+            else if (text.ToString() == ResourceLib.pupilCase4) { ret = 5; }
 
             return ret;
         }
@@ -164,14 +164,14 @@ namespace Lansabex
         }
 
 
-        public static int Metronome(object idx)
+        public static int Metronome(object text)
         {
             int ret = -1;
 
-            if (idx.ToString() == ResourceLib.metronomeOFF) { ret = 0; }
-            else if (idx.ToString() == ResourceLib.metronome100) { ret = 1; }
-            else if (idx.ToString() == ResourceLib.metronome110) { ret = 2; }
-            else if (idx.ToString() == ResourceLib.metronome120) { ret = 3; }
+            if (text.ToString() == ResourceLib.metronomeOFF) { ret = 0; }
+            else if (text.ToString() == ResourceLib.metronome100) { ret = 1; }
+            else if (text.ToString() == ResourceLib.metronome110) { ret = 2; }
+            else if (text.ToString() == ResourceLib.metronome120) { ret = 3; }
             return ret;
         }
 
