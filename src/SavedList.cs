@@ -90,12 +90,12 @@ namespace Lansabex
         {
             // Built with isDefault false, so the copy holds clones of every source entry alone. The
             // current index is not copied and stays at -1.
-            PatientStateList list = new PatientStateList(false);
+            PatientStateList patientStateList = new PatientStateList(false);
             for (int i = 0; i < this.list.Count; i++)
             {
-                list.List.Add((PatientState)this.list[i].Clone());
+                patientStateList.List.Add((PatientState)this.list[i].Clone());
             }
-            return list;
+            return patientStateList;
         }
 
         public PatientState selectedPatientState()
