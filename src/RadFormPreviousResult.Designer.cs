@@ -20,7 +20,7 @@ namespace Lansabex
             this.radMenuItemViewCycle = new Telerik.WinControls.UI.RadMenuItem();
             this.radMenuItemWindow = new Telerik.WinControls.UI.RadMenuItem();
             this.radMenuItemRestore = new Telerik.WinControls.UI.RadMenuItem();
-            this.radMenuItemHistoryFitler = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItemHistoryFilter = new Telerik.WinControls.UI.RadMenuItem();
             this.radCommandBarMain = new Telerik.WinControls.UI.RadCommandBar();
             this.commandBarRowElementMain = new Telerik.WinControls.UI.CommandBarRowElement();
             this.commandBarStripElementGraphXScale = new Telerik.WinControls.UI.CommandBarStripElement();
@@ -99,7 +99,7 @@ namespace Lansabex
             this.radMenuMain.Items.AddRange(new Telerik.WinControls.RadItem[] {
             this.radMenuItemView,
             this.radMenuItemWindow,
-            this.radMenuItemHistoryFitler});
+            this.radMenuItemHistoryFilter});
             this.radMenuMain.Name = "radMenuMain";
             this.radMenuMain.Size = new System.Drawing.Size(1200, 24);
             // 
@@ -159,10 +159,10 @@ namespace Lansabex
             this.radMenuItemRestore.Name = "radMenuItemRestore";
             this.radMenuItemRestore.Text = "Default Layout";
             // 
-            // radMenuItemHistoryFitler
+            // radMenuItemHistoryFilter
             // 
-            this.radMenuItemHistoryFitler.Name = "radMenuItemHistoryFitler";
-            this.radMenuItemHistoryFitler.Text = "Filter";
+            this.radMenuItemHistoryFilter.Name = "radMenuItemHistoryFilter";
+            this.radMenuItemHistoryFilter.Text = "Filter";
             // 
             // radCommandBarMain
             // 
@@ -516,8 +516,8 @@ namespace Lansabex
             this.Name = "RadFormPreviousResult";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.radRibbonBarMain_KeyDown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RadRibbonFormPreviousResult_FormClosing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RadFormPreviousResult_KeyDown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RadFormPreviousResult_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -24,7 +24,7 @@ namespace Lansabex
     public partial class RadFormPreviousResult : RadForm
     {
         private bool searched = false;
-        private RadTreeNode elemnet = null;
+        private RadTreeNode toggledNode = null;
         private RadRepeatButtonElement radRepeatButtonMoveLeft;
         private RadRepeatButtonElement radRepeatButtonMoveRight;
         private FilterDescriptor filterAuto;
@@ -102,7 +102,7 @@ namespace Lansabex
         private RadMenuItem radMenuItemView;
         private RadMenuItem radMenuItemWindow;
         private RadMenu radMenuMain;
-        private RadMenuItem radMenuItemHistoryFitler;
+        private RadMenuItem radMenuItemHistoryFilter;
         private RadMenuItem radMenuItemRestore;
         private RadMenuSeparatorItem radMenuSeparatorItem1;
         private RadMenuItem radMenuItemViewStage;
@@ -143,8 +143,8 @@ namespace Lansabex
 
             picResult.MouseEnter += new EventHandler(picResult_MouseEnter);
 
-            radScrollablePanelResultPage.MouseWheel += new MouseEventHandler(radScrollablePanelResult_MouseWheel);
-            radScrollablePanelResultPage.SizeChanged += new EventHandler(radScrollablePanelResult_SizeChanged);
+            radScrollablePanelResultPage.MouseWheel += new MouseEventHandler(radScrollablePanelResultPage_MouseWheel);
+            radScrollablePanelResultPage.SizeChanged += new EventHandler(radScrollablePanelResultPage_SizeChanged);
         }
 
         private void InitColumn()
@@ -610,25 +610,25 @@ namespace Lansabex
 
         private void radTreeViewResultList_NodeCheckedChanging(object sender, RadTreeViewCancelEventArgs e)
         {
-            elemnet = null;
+            toggledNode = null;
 
             if (e.Node.Level != 3)
             {
                 e.Cancel = true;
             }
 
-            elemnet = e.Node;
+            toggledNode = e.Node;
         }
 
         private void radTreeViewResultList_NodeCheckedChanged(object sender, TreeNodeCheckedEventArgs e)
         {
-            if (elemnet.Checked)
+            if (toggledNode.Checked)
             {
-                AddTab(elemnet);
+                AddTab(toggledNode);
             }
             else
             {
-                DeleteTab(elemnet);
+                DeleteTab(toggledNode);
             }
 
             ChangeTab();
@@ -637,15 +637,15 @@ namespace Lansabex
         }
 
         // Insert a tab into the panel.
-        private void AddTab(RadTreeNode element)
+        private void AddTab(RadTreeNode node)
         {
             try
             {
                 RadButton view = new RadButton();
-                view.Name = element.FullPath;
-                view.Text = element.Parent.Text;
-                view.Tag = element.Text;
-                view.ButtonElement.Tag = element.Text;
+                view.Name = node.FullPath;
+                view.Text = node.Parent.Text;
+                view.Tag = node.Text;
+                view.ButtonElement.Tag = node.Text;
 
                 view.Dock = DockStyle.Top;
                 view.Size = new System.Drawing.Size(view.Width, 36);
@@ -747,10 +747,10 @@ namespace Lansabex
 
         private void radButtonSingle_ToolTipTextNeeded(object sender, ToolTipTextNeededEventArgs e)
         {
-            RadButtonElement tmp = sender as RadButtonElement;
-            if (tmp != null)
+            RadButtonElement buttonElement = sender as RadButtonElement;
+            if (buttonElement != null)
             {
-                e.ToolTipText = tmp.Tag.ToString();
+                e.ToolTipText = buttonElement.Tag.ToString();
             }
         }
 
@@ -768,7 +768,7 @@ namespace Lansabex
 
                 stagePanel.Click += new EventHandler(stagePanel_Click);
                 stagePanel.UserDoubleClicked += new EventHandler(stagePanel_UserDoubleClicked);
-                stagePanel.DragFinished += new EventHandler(stagePanel_dragFinished);
+                stagePanel.DragFinished += new EventHandler(stagePanel_DragFinished);
                 stagePanel.UserMouseScroll += new EventHandler(stagePanel_UserMouseScroll);
                 stagePanel.UserMouseMove += new EventHandler(stagePanel_UserMouseMove);
                 stagePanel.UserMouseUp += new EventHandler(stagePanel_UserMouseUp);
@@ -845,25 +845,25 @@ namespace Lansabex
             }
         }
 
-        private void DeleteTab(RadTreeNode element)
+        private void DeleteTab(RadTreeNode node)
         {
             try
             {
                 ClearMemory();
 
-                RadButton tmp = radScrollablePanelSingleView.PanelContainer.Controls[element.FullPath] as RadButton;
-                if (tmp != null)
+                RadButton button = radScrollablePanelSingleView.PanelContainer.Controls[node.FullPath] as RadButton;
+                if (button != null)
                 {
-                    radScrollablePanelSingleView.PanelContainer.Controls.Remove(tmp);
+                    radScrollablePanelSingleView.PanelContainer.Controls.Remove(button);
                 }
 
                 if (radScrollablePanelSingleView.PanelContainer.Controls.Count != 0)
                 {
                     // After deleting a tab, the last tab is viewed.
-                    RadButton lastElement = radScrollablePanelSingleView.PanelContainer.Controls[radScrollablePanelSingleView.PanelContainer.Controls.Count - 1] as RadButton;
-                    if (lastElement != null)
+                    RadButton lastButton = radScrollablePanelSingleView.PanelContainer.Controls[radScrollablePanelSingleView.PanelContainer.Controls.Count - 1] as RadButton;
+                    if (lastButton != null)
                     {
-                        lastElement.PerformClick();
+                        lastButton.PerformClick();
                     }
                 }
                 else
@@ -938,7 +938,7 @@ namespace Lansabex
         {
         }
 
-        private void stagePanel_dragFinished(object sender, EventArgs e)
+        private void stagePanel_DragFinished(object sender, EventArgs e)
         {
         }
 
@@ -972,7 +972,7 @@ namespace Lansabex
             radScrollablePanelResultPage.Focus();
         }
 
-        private void radScrollablePanelResult_MouseWheel(object sender, MouseEventArgs e)
+        private void radScrollablePanelResultPage_MouseWheel(object sender, MouseEventArgs e)
         {
             if (e.Delta > 0)
             {
@@ -985,7 +985,7 @@ namespace Lansabex
             }
         }
 
-        private void radScrollablePanelResult_SizeChanged(object sender, EventArgs e)
+        private void radScrollablePanelResultPage_SizeChanged(object sender, EventArgs e)
         {
             try
             {
@@ -1019,13 +1019,13 @@ namespace Lansabex
         {
             try
             {
-                CommandBarButton cbb = sender as CommandBarButton;
-                if (cbb != null)
+                CommandBarButton button = sender as CommandBarButton;
+                if (button != null)
                 {
                     StagePanel stagePanel = CurrentStage(currentStageName);
                     if (stagePanel != null)
                     {
-                        if (cbb.Name == "commandBarButtonGraphZoomOut")
+                        if (button.Name == "commandBarButtonGraphZoomOut")
                         {
                             if (stagePanel.XScale > 1)
                             {
@@ -1036,7 +1036,7 @@ namespace Lansabex
                                 stagePanel.XScale = 1;
                             }
                         }
-                        else if (cbb.Name == "commandBarButtonGraphZoomIn")
+                        else if (button.Name == "commandBarButtonGraphZoomIn")
                         {
                             if (stagePanel.XScale < 100)
                             {
@@ -1224,18 +1224,18 @@ namespace Lansabex
 
         private void InitGraph()
         {
-            commandBarToggleButtonGraphCompression.ToggleStateChanging += new StateChangingEventHandler(radToggleButtonElementGraphView_ToggleStateChanging);
-            commandBarToggleButtonGraphHistory.ToggleStateChanging += new StateChangingEventHandler(radToggleButtonElementGraphView_ToggleStateChanging);
-            commandBarToggleButtonGraphRespiration.ToggleStateChanging += new StateChangingEventHandler(radToggleButtonElementGraphView_ToggleStateChanging);
+            commandBarToggleButtonGraphCompression.ToggleStateChanging += new StateChangingEventHandler(commandBarToggleButtonGraph_ToggleStateChanging);
+            commandBarToggleButtonGraphHistory.ToggleStateChanging += new StateChangingEventHandler(commandBarToggleButtonGraph_ToggleStateChanging);
+            commandBarToggleButtonGraphRespiration.ToggleStateChanging += new StateChangingEventHandler(commandBarToggleButtonGraph_ToggleStateChanging);
 
-            commandBarToggleButtonGraphCompression.ToggleStateChanged += new StateChangedEventHandler(radToggleButtonElementGraphView_ToggleStateChanged);
-            commandBarToggleButtonGraphHistory.ToggleStateChanged += new StateChangedEventHandler(radToggleButtonElementGraphView_ToggleStateChanged);
-            commandBarToggleButtonGraphRespiration.ToggleStateChanged += new StateChangedEventHandler(radToggleButtonElementGraphView_ToggleStateChanged);
+            commandBarToggleButtonGraphCompression.ToggleStateChanged += new StateChangedEventHandler(commandBarToggleButtonGraph_ToggleStateChanged);
+            commandBarToggleButtonGraphHistory.ToggleStateChanged += new StateChangedEventHandler(commandBarToggleButtonGraph_ToggleStateChanged);
+            commandBarToggleButtonGraphRespiration.ToggleStateChanged += new StateChangedEventHandler(commandBarToggleButtonGraph_ToggleStateChanged);
 
             commandBarButtonGraphOption.Click += new EventHandler(CommandBarButtonGraphOption_Click);
         }
 
-        private void radToggleButtonElementGraphView_ToggleStateChanging(object sender, StateChangingEventArgs args)
+        private void commandBarToggleButtonGraph_ToggleStateChanging(object sender, StateChangingEventArgs args)
         {
             try
             {
@@ -1263,7 +1263,7 @@ namespace Lansabex
             }
         }
 
-        private void radToggleButtonElementGraphView_ToggleStateChanged(object sender, StateChangedEventArgs args)
+        private void commandBarToggleButtonGraph_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
             SingleViewer();
         }
@@ -1273,7 +1273,7 @@ namespace Lansabex
             bool[] bCheck = new bool[3];
             int[] iValue = new int[3];
             int iCheck = 0;
-            int iAdder;
+            int layout;
 
             for (int i = 0; i < 3; i++)
             {
@@ -1289,13 +1289,12 @@ namespace Lansabex
                 }
             }
 
-            iAdder = iValue[0] + (iValue[1] * 2) + (iValue[2] * 4);
+            layout = iValue[0] + (iValue[1] * 2) + (iValue[2] * 4);
 
-            StagePanel sp;
-            sp = CurrentStage(currentStageName);
-            if (sp != null)
+            StagePanel stagePanel = CurrentStage(currentStageName);
+            if (stagePanel != null)
             {
-                sp.ChangeGraphLayout(iAdder);
+                stagePanel.ChangeGraphLayout(layout);
             }
         }
 
@@ -1317,7 +1316,7 @@ namespace Lansabex
             radListViewHistory.CellFormatting += new ListViewCellFormattingEventHandler(radListViewHistory_CellFormatting);
             radListViewHistory.ItemMouseClick += new ListViewItemEventHandler(radListViewHistory_ItemMouseClick);
 
-            radMenuItemHistoryFitler.Click += new EventHandler(RadMenuItemHistoryFitler_Click);
+            radMenuItemHistoryFilter.Click += new EventHandler(RadMenuItemHistoryFilter_Click);
 
             filterAuto = new FilterDescriptor(radListViewHistory.Columns["Id"].Name, FilterOperator.Contains, 0); // auto
             filterManual = new FilterDescriptor(radListViewHistory.Columns["Id"].Name, FilterOperator.Contains, 1); // manual
@@ -1383,7 +1382,7 @@ namespace Lansabex
             }
         }
 
-        private void RadMenuItemHistoryFitler_Click(object sender, EventArgs e)
+        private void RadMenuItemHistoryFilter_Click(object sender, EventArgs e)
         {
             RadFormFilter form = new RadFormFilter();
             form.ShowDialog();
@@ -1663,7 +1662,7 @@ namespace Lansabex
             if (resultList != null)
             {
                 Form form = new RadRibbonFormStatistics(resultList);
-                form.Shown += new EventHandler(Form_Shown);
+                form.Shown += new EventHandler(FormStatistics_Shown);
                 form.ShowDialog();
                 form.Dispose();
 
@@ -1679,7 +1678,7 @@ namespace Lansabex
             }
         }
 
-        private void Form_Shown(object sender, EventArgs e)
+        private void FormStatistics_Shown(object sender, EventArgs e)
         {
             toolWindowResultList.DockState = DockState.Floating;
             radPanelTree.Enabled = true;
@@ -1688,7 +1687,7 @@ namespace Lansabex
             this.ControlBox = true;
         }
 
-        private void radRibbonBarMain_KeyDown(object sender, KeyEventArgs e)
+        private void RadFormPreviousResult_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Escape)
             {
@@ -1696,7 +1695,7 @@ namespace Lansabex
             }
         }
 
-        private void RadRibbonFormPreviousResult_FormClosing(object sender, FormClosingEventArgs e)
+        private void RadFormPreviousResult_FormClosing(object sender, FormClosingEventArgs e)
         {
             RedockService redockService = radDockResult.GetService<RedockService>();
             foreach (DockWindow item in radDockResult.DockWindows)
