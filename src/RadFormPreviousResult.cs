@@ -166,9 +166,9 @@ namespace Lansabex
 
             radCommandBarMain.CustomizeContextMenu.DropDownOpening += new CancelEventHandler(CustomizeContextMenu_DropDownOpening);
 
-            commandBarStripElementGraphSetting.DesiredLocation = new PointF((float)10000, 0);
-            commandBarStripElementGraphXScale.DesiredLocation = new PointF((float)10000, 0);
-            commandBarStripElementGraphXScroll.DesiredLocation = new PointF((float)10000, 0);
+            commandBarStripElementGraphSetting.DesiredLocation = new PointF(10000, 0);
+            commandBarStripElementGraphXScale.DesiredLocation = new PointF(10000, 0);
+            commandBarStripElementGraphXScroll.DesiredLocation = new PointF(10000, 0);
         }
 
         private void CustomizeContextMenu_DropDownOpening(object sender, CancelEventArgs e)
@@ -442,7 +442,7 @@ namespace Lansabex
             radDropDownListGroup.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(radDropDownListGroup_SelectedIndexChanged);
 
             SelectGroup();
-            (((RadControl)radLabelSearch).GetChildAt(0).GetChildAt(0) as FillPrimitive).BackColor = radTextBoxSearch.BackColor;
+            (radLabelSearch.GetChildAt(0).GetChildAt(0) as FillPrimitive).BackColor = radTextBoxSearch.BackColor;
             radTextBoxSearch.TextChanged += new EventHandler(radTextBoxSearch_TextChanged);
         }
 
@@ -701,7 +701,7 @@ namespace Lansabex
                     if (btn != null)
                     {
                         (btn.GetChildAt(0).GetChildAt(1).GetChildAt(1) as TextPrimitive).ForeColor = System.Drawing.Color.White;
-                        (btn as RadButton).Image = Lansabex.Properties.Resources.result_list;
+                        btn.Image = Lansabex.Properties.Resources.result_list;
                     }
                 }
 
@@ -715,7 +715,7 @@ namespace Lansabex
 
                     // single button Selected
                     (buttonSender.GetChildAt(0).GetChildAt(1).GetChildAt(1) as TextPrimitive).ForeColor = System.Drawing.Color.White;
-                    (buttonSender as RadButton).Image = Lansabex.Properties.Resources.result_list_selected;
+                    buttonSender.Image = Lansabex.Properties.Resources.result_list_selected;
 
                     UpdateResult(currentStageName);
                 }
@@ -1070,11 +1070,11 @@ namespace Lansabex
             radRepeatButtonMoveLeft.Text = ResourceLib.move_left;
             radRepeatButtonMoveLeft.DisplayStyle = DisplayStyle.Text;
             radRepeatButtonMoveLeft.ToolTipText = ResourceLib.move_left;
-            (radRepeatButtonMoveLeft.ButtonFillElement as VisualElement).BackColor = System.Drawing.Color.Transparent;
+            radRepeatButtonMoveLeft.ButtonFillElement.BackColor = System.Drawing.Color.Transparent;
             radRepeatButtonMoveLeft.ButtonFillElement.BackColor2 = System.Drawing.Color.Transparent;
             radRepeatButtonMoveLeft.ButtonFillElement.BackColor3 = System.Drawing.Color.Transparent;
             radRepeatButtonMoveLeft.ButtonFillElement.BackColor4 = System.Drawing.Color.Transparent;
-            (radRepeatButtonMoveLeft.BorderElement as VisualElement).ForeColor = System.Drawing.Color.Transparent;
+            radRepeatButtonMoveLeft.BorderElement.ForeColor = System.Drawing.Color.Transparent;
             radRepeatButtonMoveLeft.BorderElement.ForeColor2 = System.Drawing.Color.Transparent;
             radRepeatButtonMoveLeft.BorderElement.ForeColor3 = System.Drawing.Color.Transparent;
             radRepeatButtonMoveLeft.BorderElement.ForeColor4 = System.Drawing.Color.Transparent;
@@ -1090,11 +1090,11 @@ namespace Lansabex
             radRepeatButtonMoveRight.Text = ResourceLib.move_right;
             radRepeatButtonMoveRight.DisplayStyle = DisplayStyle.Text;
             radRepeatButtonMoveRight.ToolTipText = ResourceLib.move_right;
-            (radRepeatButtonMoveRight.ButtonFillElement as VisualElement).BackColor = System.Drawing.Color.Transparent;
+            radRepeatButtonMoveRight.ButtonFillElement.BackColor = System.Drawing.Color.Transparent;
             radRepeatButtonMoveRight.ButtonFillElement.BackColor2 = System.Drawing.Color.Transparent;
             radRepeatButtonMoveRight.ButtonFillElement.BackColor3 = System.Drawing.Color.Transparent;
             radRepeatButtonMoveRight.ButtonFillElement.BackColor4 = System.Drawing.Color.Transparent;
-            (radRepeatButtonMoveRight.BorderElement as VisualElement).ForeColor = System.Drawing.Color.Transparent;
+            radRepeatButtonMoveRight.BorderElement.ForeColor = System.Drawing.Color.Transparent;
             radRepeatButtonMoveRight.BorderElement.ForeColor2 = System.Drawing.Color.Transparent;
             radRepeatButtonMoveRight.BorderElement.ForeColor3 = System.Drawing.Color.Transparent;
             radRepeatButtonMoveRight.BorderElement.ForeColor4 = System.Drawing.Color.Transparent;
@@ -1118,14 +1118,14 @@ namespace Lansabex
             {
                 if (button.Name.Equals("radRepeatButtonMoveLeft"))
                 {
-                    (radRepeatButtonMoveLeft.ButtonFillElement as VisualElement).BackColor = System.Drawing.Color.FromArgb(255, 62, 62, 66);
+                    radRepeatButtonMoveLeft.ButtonFillElement.BackColor = System.Drawing.Color.FromArgb(255, 62, 62, 66);
                     radRepeatButtonMoveLeft.ButtonFillElement.BackColor2 = System.Drawing.Color.FromArgb(255, 62, 62, 66);
                     radRepeatButtonMoveLeft.ButtonFillElement.BackColor3 = System.Drawing.Color.FromArgb(255, 62, 62, 66);
                     radRepeatButtonMoveLeft.ButtonFillElement.BackColor4 = System.Drawing.Color.FromArgb(255, 62, 62, 66);
                 }
                 else if (button.Name.Equals("radRepeatButtonMoveRight"))
                 {
-                    (radRepeatButtonMoveRight.ButtonFillElement as VisualElement).BackColor = System.Drawing.Color.FromArgb(255, 62, 62, 66);
+                    radRepeatButtonMoveRight.ButtonFillElement.BackColor = System.Drawing.Color.FromArgb(255, 62, 62, 66);
                     radRepeatButtonMoveRight.ButtonFillElement.BackColor2 = System.Drawing.Color.FromArgb(255, 62, 62, 66);
                     radRepeatButtonMoveRight.ButtonFillElement.BackColor3 = System.Drawing.Color.FromArgb(255, 62, 62, 66);
                     radRepeatButtonMoveRight.ButtonFillElement.BackColor4 = System.Drawing.Color.FromArgb(255, 62, 62, 66);
@@ -1140,14 +1140,14 @@ namespace Lansabex
             {
                 if (button.Name.Equals("radRepeatButtonMoveLeft"))
                 {
-                    (radRepeatButtonMoveLeft.ButtonFillElement as VisualElement).BackColor = System.Drawing.Color.Transparent;
+                    radRepeatButtonMoveLeft.ButtonFillElement.BackColor = System.Drawing.Color.Transparent;
                     radRepeatButtonMoveLeft.ButtonFillElement.BackColor2 = System.Drawing.Color.Transparent;
                     radRepeatButtonMoveLeft.ButtonFillElement.BackColor3 = System.Drawing.Color.Transparent;
                     radRepeatButtonMoveLeft.ButtonFillElement.BackColor4 = System.Drawing.Color.Transparent;
                 }
                 else if (button.Name.Equals("radRepeatButtonMoveRight"))
                 {
-                    (radRepeatButtonMoveRight.ButtonFillElement as VisualElement).BackColor = System.Drawing.Color.Transparent;
+                    radRepeatButtonMoveRight.ButtonFillElement.BackColor = System.Drawing.Color.Transparent;
                     radRepeatButtonMoveRight.ButtonFillElement.BackColor2 = System.Drawing.Color.Transparent;
                     radRepeatButtonMoveRight.ButtonFillElement.BackColor3 = System.Drawing.Color.Transparent;
                     radRepeatButtonMoveRight.ButtonFillElement.BackColor4 = System.Drawing.Color.Transparent;
@@ -1176,7 +1176,7 @@ namespace Lansabex
                                 stagePanel.XScroll = 0;
                             }
 
-                            (radRepeatButtonMoveLeft.ButtonFillElement as VisualElement).BackColor = System.Drawing.Color.FromArgb(255, 0, 122, 204);
+                            radRepeatButtonMoveLeft.ButtonFillElement.BackColor = System.Drawing.Color.FromArgb(255, 0, 122, 204);
                             radRepeatButtonMoveLeft.ButtonFillElement.BackColor2 = System.Drawing.Color.FromArgb(255, 0, 122, 204);
                             radRepeatButtonMoveLeft.ButtonFillElement.BackColor3 = System.Drawing.Color.FromArgb(255, 0, 122, 204);
                             radRepeatButtonMoveLeft.ButtonFillElement.BackColor4 = System.Drawing.Color.FromArgb(255, 0, 122, 204);
@@ -1192,7 +1192,7 @@ namespace Lansabex
                                 stagePanel.XScroll = stagePanel.Result.dList.Count;
                             }
 
-                            (radRepeatButtonMoveRight.ButtonFillElement as VisualElement).BackColor = System.Drawing.Color.FromArgb(255, 0, 122, 204);
+                            radRepeatButtonMoveRight.ButtonFillElement.BackColor = System.Drawing.Color.FromArgb(255, 0, 122, 204);
                             radRepeatButtonMoveRight.ButtonFillElement.BackColor2 = System.Drawing.Color.FromArgb(255, 0, 122, 204);
                             radRepeatButtonMoveRight.ButtonFillElement.BackColor3 = System.Drawing.Color.FromArgb(255, 0, 122, 204);
                             radRepeatButtonMoveRight.ButtonFillElement.BackColor4 = System.Drawing.Color.FromArgb(255, 0, 122, 204);
@@ -1583,7 +1583,7 @@ namespace Lansabex
 
                 result = null;
 
-                if (currentPage < (maxPage) - 1)
+                if (currentPage < maxPage - 1)
                 {
                     e.HasMorePages = true;
                     currentPage++;
