@@ -726,9 +726,7 @@ namespace Lansabex
         {
             if (picResult.Image != null)
             {
-                Image tmp = picResult.Image;
                 picResult.Image.Dispose();
-                if (tmp != null) tmp.Dispose();
                 picResult.Image = null;
             }
 
@@ -951,9 +949,7 @@ namespace Lansabex
                     using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
                     {
                         IFormatter formatter = new BinaryFormatter();
-                        Result result = (Result)formatter.Deserialize(stream);
-
-                        return result;
+                        return (Result)formatter.Deserialize(stream);
                     }
                 }
 
@@ -1711,9 +1707,7 @@ namespace Lansabex
 
             if (picResult.Image != null)
             {
-                Image tmp = picResult.Image;
                 picResult.Image.Dispose();
-                if (tmp != null) tmp.Dispose();
             }
 
             StagePanel stagePanel = CurrentStage(currentStageName);

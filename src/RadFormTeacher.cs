@@ -168,12 +168,7 @@ namespace Lansabex
         {
             if (pictureBoxImage.Image != null)
             {
-                Image image = pictureBoxImage.Image;
                 pictureBoxImage.Image.Dispose();
-                if (image != null)
-                {
-                    image.Dispose();
-                }
                 this.Dispose();
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
