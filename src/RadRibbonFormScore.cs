@@ -45,10 +45,10 @@ namespace Lansabex
             ListViewDetailColumn columnCriteria = new ListViewDetailColumn("Criteria", ResourceLib.assignment);
 
             ListViewDataItemGroup groupCompression = new ListViewDataItemGroup(ResourceLib.compression);
-            ListViewDataItemGroup groupRespopase = new ListViewDataItemGroup(ResourceLib.respiration);
+            ListViewDataItemGroup groupRespiration = new ListViewDataItemGroup(ResourceLib.respiration);
 
             radListViewScore.Columns.AddRange(new ListViewDetailColumn[] { columnCategory, columnItem, columnCriteria });
-            radListViewScore.Groups.AddRange(new ListViewDataItemGroup[] { groupCompression, groupRespopase });
+            radListViewScore.Groups.AddRange(new ListViewDataItemGroup[] { groupCompression, groupRespiration });
         }
 
         // 初始化字型
