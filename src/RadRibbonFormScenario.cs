@@ -120,7 +120,7 @@ namespace Lansabex
                     // The first column takes twice the share of the others. With 4 columns and a
                     // width of 1000, ECG gets 2000/5 = 400 and each remaining column gets (1000 -
                     // 400) / 3 = 200.
-                    radListViewScenario.Columns[i].Width = (float)(radListViewScenario.Width * 2) / (float)(radListViewScenario.Columns.Count + 1);
+                    radListViewScenario.Columns[i].Width = (float)(radListViewScenario.Width * 2) / (radListViewScenario.Columns.Count + 1);
                 }
                 else
                 {

@@ -67,8 +67,8 @@ namespace Lansabex
         private void UpdateList()
         {
             radListViewScore.Items.Clear();
-            ((ListViewDataItem)radListViewScore.Groups[0]).Text = string.Format("{0} ({1})", ResourceLib.compression, SumScore(0, 6, 0, true));
-            ((ListViewDataItem)radListViewScore.Groups[1]).Text = string.Format("{0} ({1})", ResourceLib.respiration, SumScore(6, scoreList.List.Count, 1, true));
+            radListViewScore.Groups[0].Text = string.Format("{0} ({1})", ResourceLib.compression, SumScore(0, 6, 0, true));
+            radListViewScore.Groups[1].Text = string.Format("{0} ({1})", ResourceLib.respiration, SumScore(6, scoreList.List.Count, 1, true));
         }
 
         // 加總給分
@@ -171,8 +171,8 @@ namespace Lansabex
                 }
 
                 // 加總給分
-                ((ListViewDataItem)radListViewScore.Groups[0]).Text = string.Format("{0} ({1})", ResourceLib.compression, SumScore(0, 6, 0, false));
-                ((ListViewDataItem)radListViewScore.Groups[1]).Text = string.Format("{0} ({1})", ResourceLib.respiration, SumScore(6, scoreList.List.Count, 1, false));
+                radListViewScore.Groups[0].Text = string.Format("{0} ({1})", ResourceLib.compression, SumScore(0, 6, 0, false));
+                radListViewScore.Groups[1].Text = string.Format("{0} ({1})", ResourceLib.respiration, SumScore(6, scoreList.List.Count, 1, false));
             }
             catch (Exception ex)
             {

@@ -117,16 +117,16 @@ namespace Lansabex
                         radGridViewStudent.DataSource = studentList.List;
 
                         studentList.Group = dialog.Group.Name;
-                        ((GridViewTextBoxColumn)radGridViewStudent.Columns["Number"]).HeaderText = ResourceLib.number;
-                        ((GridViewTextBoxColumn)radGridViewStudent.Columns["Name"]).HeaderText = ResourceLib.name;
-                        ((GridViewTextBoxColumn)radGridViewStudent.Columns["Remark"]).HeaderText = ResourceLib.remark;
-                        ((GridViewTextBoxColumn)radGridViewStudent.Columns["Group"]).HeaderText = ResourceLib.group;
+                        radGridViewStudent.Columns["Number"].HeaderText = ResourceLib.number;
+                        radGridViewStudent.Columns["Name"].HeaderText = ResourceLib.name;
+                        radGridViewStudent.Columns["Remark"].HeaderText = ResourceLib.remark;
+                        radGridViewStudent.Columns["Group"].HeaderText = ResourceLib.group;
 
-                        ((GridViewTextBoxColumn)radGridViewStudent.Columns["Number"]).ReadOnly = true;
-                        ((GridViewTextBoxColumn)radGridViewStudent.Columns["Group"]).ReadOnly = true;
+                        radGridViewStudent.Columns["Number"].ReadOnly = true;
+                        radGridViewStudent.Columns["Group"].ReadOnly = true;
 
-                        ((GridViewTextBoxColumn)radGridViewStudent.Columns["Group"]).IsVisible = false;
-                        ((GridViewTextBoxColumn)radGridViewStudent.Columns["Group"]).IsVisible = false;
+                        radGridViewStudent.Columns["Group"].IsVisible = false;
+                        radGridViewStudent.Columns["Group"].IsVisible = false;
                     }
                 }
 
@@ -321,16 +321,16 @@ namespace Lansabex
 
                     radGridViewStudent.DataSource = studentList.List;
                     studentList.Group = radListViewGroup.SelectedItem.Text;
-                    ((GridViewTextBoxColumn)radGridViewStudent.Columns["Number"]).HeaderText = ResourceLib.number;
-                    ((GridViewTextBoxColumn)radGridViewStudent.Columns["Name"]).HeaderText = ResourceLib.name;
-                    ((GridViewTextBoxColumn)radGridViewStudent.Columns["Remark"]).HeaderText = ResourceLib.remark;
-                    ((GridViewTextBoxColumn)radGridViewStudent.Columns["Group"]).HeaderText = ResourceLib.group;
+                    radGridViewStudent.Columns["Number"].HeaderText = ResourceLib.number;
+                    radGridViewStudent.Columns["Name"].HeaderText = ResourceLib.name;
+                    radGridViewStudent.Columns["Remark"].HeaderText = ResourceLib.remark;
+                    radGridViewStudent.Columns["Group"].HeaderText = ResourceLib.group;
 
-                    ((GridViewTextBoxColumn)radGridViewStudent.Columns["Number"]).ReadOnly = true;
-                    ((GridViewTextBoxColumn)radGridViewStudent.Columns["Group"]).ReadOnly = true;
+                    radGridViewStudent.Columns["Number"].ReadOnly = true;
+                    radGridViewStudent.Columns["Group"].ReadOnly = true;
 
-                    ((GridViewTextBoxColumn)radGridViewStudent.Columns["Group"]).IsVisible = false;
-                    ((GridViewTextBoxColumn)radGridViewStudent.Columns["Group"]).IsVisible = false;
+                    radGridViewStudent.Columns["Group"].IsVisible = false;
+                    radGridViewStudent.Columns["Group"].IsVisible = false;
                 }
             }
             catch (Exception ex)
