@@ -14,7 +14,7 @@ namespace Lansabex
         private System.ComponentModel.IContainer components;
         private RadSpinEditor radSpinEditorDown;
         private RadSpinEditor radSpinEditorUp;
-        private RadLabel radLabelTilt;
+        private RadLabel radLabelTilde;
         private RadButton radButtonOk;
 
         public RadFormGuideline(SpinProperty spinProperty, GuidelineRow guidelineRow, System.Drawing.Font font, int index)
@@ -26,7 +26,7 @@ namespace Lansabex
 
         void Init(SpinProperty spinProperty, GuidelineRow guidelineRow, int index)
         {
-            (radLabelTilt.GetChildAt(0).GetChildAt(0) as Telerik.WinControls.Primitives.FillPrimitive).BackColor = BackColor;
+            (radLabelTilde.GetChildAt(0).GetChildAt(0) as Telerik.WinControls.Primitives.FillPrimitive).BackColor = BackColor;
             this.spinProperty = spinProperty;
             this.guidelineRow = guidelineRow;
             Update(this.guidelineRow.Value);
@@ -51,7 +51,7 @@ namespace Lansabex
         {
             for (int i = 0; i < this.Controls.Count; i++)
             {
-                if (this.Controls[i] == radSpinEditorDown || this.Controls[i] == radLabelTilt || this.Controls[i] == radSpinEditorUp)
+                if (this.Controls[i] == radSpinEditorDown || this.Controls[i] == radLabelTilde || this.Controls[i] == radSpinEditorUp)
                 {
                     this.Controls[i].Font = StaticList.FONT_DEFAULT_LARGE;
                 }
@@ -80,7 +80,7 @@ namespace Lansabex
                         // At 284 wide, the single editor spans the same width as the OK button.
                         radSpinEditorDown.Size = new System.Drawing.Size(284, 32);
                         radSpinEditorUp.Visible = false;
-                        radLabelTilt.Visible = false;
+                        radLabelTilde.Visible = false;
                     }
                     else if (value.Length == 2)
                     {
@@ -205,11 +205,11 @@ namespace Lansabex
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RadFormGuideline));
             this.radSpinEditorDown = new RadSpinEditor();
             this.radSpinEditorUp = new RadSpinEditor();
-            this.radLabelTilt = new RadLabel();
+            this.radLabelTilde = new RadLabel();
             this.radButtonOk = new RadButton();
             ((System.ComponentModel.ISupportInitialize)(this.radSpinEditorDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radSpinEditorUp)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabelTilt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelTilde)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radButtonOk)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             this.SuspendLayout();
@@ -234,15 +234,15 @@ namespace Lansabex
             this.radSpinEditorUp.TabStop = false;
             this.radSpinEditorUp.TextAlignment = HorizontalAlignment.Center;
             // 
-            // radLabelTilt
+            // radLabelTilde
             // 
-            this.radLabelTilt.AutoSize = false;
-            this.radLabelTilt.Location = new System.Drawing.Point(140, 27);
-            this.radLabelTilt.Name = "radLabelTilt";
-            this.radLabelTilt.Size = new System.Drawing.Size(32, 32);
-            this.radLabelTilt.TabIndex = 8;
-            this.radLabelTilt.Text = "~";
-            this.radLabelTilt.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.radLabelTilde.AutoSize = false;
+            this.radLabelTilde.Location = new System.Drawing.Point(140, 27);
+            this.radLabelTilde.Name = "radLabelTilde";
+            this.radLabelTilde.Size = new System.Drawing.Size(32, 32);
+            this.radLabelTilde.TabIndex = 8;
+            this.radLabelTilde.Text = "~";
+            this.radLabelTilde.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // radButtonOk
             // 
@@ -267,7 +267,7 @@ namespace Lansabex
             this.ControlBox = false;
             this.Controls.Add(this.radSpinEditorUp);
             this.Controls.Add(this.radButtonOk);
-            this.Controls.Add(this.radLabelTilt);
+            this.Controls.Add(this.radLabelTilde);
             this.Controls.Add(this.radSpinEditorDown);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -280,7 +280,7 @@ namespace Lansabex
             this.FormClosing += new FormClosingEventHandler(this.RadFormGuideline_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.radSpinEditorDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radSpinEditorUp)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabelTilt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelTilde)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radButtonOk)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);
