@@ -77,15 +77,15 @@ namespace Lansabex
             }
         }
 
-        private void AddItem(CheckListRow checkList, ListViewDataItemGroup dataItemGroup)
+        private void AddItem(CheckListRow checkListRow, ListViewDataItemGroup dataItemGroup)
         {
-            ListViewDataItem item = new ListViewDataItem(checkList.Item, new string[] {
+            ListViewDataItem item = new ListViewDataItem(checkListRow.Item, new string[] {
                                                                                         string.Empty,
-                                                                                        checkList.Item, 
-                                                                                        checkList.Criteria.ToString() 
+                                                                                        checkListRow.Item, 
+                                                                                        checkListRow.Criteria.ToString() 
                                                                                       });
 
-            item.Image = checkList.Icon;
+            item.Image = checkListRow.Icon;
 
             if (dataItemGroup != null)
             {
