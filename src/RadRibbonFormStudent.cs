@@ -386,14 +386,14 @@ namespace Lansabex
 
         private void radGridViewStudent_Pasting(object sender, GridViewClipboardEventArgs e)
         {
-            char[] splitChars = new char[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|' };
+            char[] invalidChars = new char[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|' };
             string[] clips = e.DataObject.GetText().Split(new char[] { '\n' });
 
             for (int i = 0; i < clips.Length; i++)
             {
-                for (int j = 0; j < splitChars.Length; j++)
+                for (int j = 0; j < invalidChars.Length; j++)
                 {
-                    if (clips[i].Contains(splitChars[j].ToString()))
+                    if (clips[i].Contains(invalidChars[j].ToString()))
                     {
                         e.Cancel = true;
                         radGridViewStudent.CancelEdit();
@@ -455,10 +455,10 @@ namespace Lansabex
         {
             if (e.Value != null)
             {
-                char[] splitChars = new char[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|', '\t' };
-                for (int i = 0; i < splitChars.Length; i++)
+                char[] invalidChars = new char[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|', '\t' };
+                for (int i = 0; i < invalidChars.Length; i++)
                 {
-                    if (e.Value.ToString().Contains(splitChars[i].ToString()))
+                    if (e.Value.ToString().Contains(invalidChars[i].ToString()))
                     {
                         e.Cancel = true;
                         radGridViewStudent.CancelEdit();
