@@ -96,7 +96,7 @@ namespace Lansabex
                         }
                     }
 
-                    AddGroup(StaticList.ROOT, dialog.Group.Name);
+                    AddDirectory(StaticList.ROOT, dialog.Group.Name);
                     UpdateGroup();
 
                     if (dialog.IsAutoCreation == true)
@@ -160,7 +160,7 @@ namespace Lansabex
                         for (int i = item.Length - 1; i >= 0; i--)
                         {
                             radListViewGroup.Items.Remove(item[i]);
-                            RemoveGroup(StaticList.ROOT, item[i].Text);
+                            RemoveDirectory(StaticList.ROOT, item[i].Text);
                         }
 
                         if (radListViewGroup.Items.Count == 0)
@@ -177,7 +177,7 @@ namespace Lansabex
             }
         }
 
-        private void AddGroup(string path, string name)
+        private void AddDirectory(string path, string name)
         {
             try
             {
@@ -190,11 +190,11 @@ namespace Lansabex
             }
         }
 
-        private void RemoveGroup(string path, string group)
+        private void RemoveDirectory(string path, string name)
         {
             try
             {
-                DirectoryInfo dir = new DirectoryInfo(string.Format("{0}\\{1}", path, group));
+                DirectoryInfo dir = new DirectoryInfo(string.Format("{0}\\{1}", path, name));
                 dir.Delete(true);
             }
             catch (Exception ex)
@@ -243,7 +243,7 @@ namespace Lansabex
             radListViewGroup.Items.Add(item);
         }
 
-        public void RenameFile(DirectoryInfo dir, string name)
+        public void RenameGroup(DirectoryInfo dir, string name)
         {
             try
             {
@@ -299,7 +299,7 @@ namespace Lansabex
                 dialog.ShowDialog();
                 if (dialog.Group.Name != e.Item.Text)
                 {
-                    RenameFile(new DirectoryInfo(string.Format("{0}\\{1}", StaticList.ROOT, radListViewGroup.SelectedItem.Text)), dialog.Group.Name);
+                    RenameGroup(new DirectoryInfo(string.Format("{0}\\{1}", StaticList.ROOT, radListViewGroup.SelectedItem.Text)), dialog.Group.Name);
                     UpdateGroup();
                 }
             }
@@ -635,7 +635,7 @@ namespace Lansabex
                         }
                         if (found == false)
                         {
-                            RemoveGroup(string.Format("{0}\\{1}", StaticList.ROOT, radListViewGroup.SelectedItem.Text), studentListOriginal.List[i].PreviousStudent);
+                            RemoveDirectory(string.Format("{0}\\{1}", StaticList.ROOT, radListViewGroup.SelectedItem.Text), studentListOriginal.List[i].PreviousStudent);
                         }
                     }
 
@@ -647,7 +647,7 @@ namespace Lansabex
                         }
                         else
                         {
-                            AddGroup(string.Format("{0}\\{1}", StaticList.ROOT, radListViewGroup.SelectedItem.Text), string.Format("{0}_{1}", radGridViewStudent.Rows[i].Cells["Number"].Value, radGridViewStudent.Rows[i].Cells["Name"].Value));
+                            AddDirectory(string.Format("{0}\\{1}", StaticList.ROOT, radListViewGroup.SelectedItem.Text), string.Format("{0}_{1}", radGridViewStudent.Rows[i].Cells["Number"].Value, radGridViewStudent.Rows[i].Cells["Name"].Value));
                         }
                     }
 
