@@ -519,7 +519,7 @@ namespace Lansabex
             }
         }
 
-        private StudentList UpdateList(string folder, string file)
+        private StudentList ReadList(string folder, string file)
         {
             try
             {
@@ -622,7 +622,7 @@ namespace Lansabex
                     }
 
                     Numbering();
-                    StudentList studentListOriginal = UpdateList(string.Format("{0}\\{1}", StaticList.ROOT, radListViewGroup.SelectedItem.Text), radListViewGroup.SelectedItem.Text);
+                    StudentList studentListOriginal = ReadList(string.Format("{0}\\{1}", StaticList.ROOT, radListViewGroup.SelectedItem.Text), radListViewGroup.SelectedItem.Text);
                     for (int i = 0; studentListOriginal != null && i < studentListOriginal.List.Count; i++)
                     {
                         var found = false;
