@@ -72,7 +72,7 @@ namespace Lansabex
         }
 
         // 加總給分
-        private int SumScore(int begin, int end, int group, bool addition)
+        private int SumScore(int begin, int end, int group, bool addItems)
         {
             int score = 0;
 
@@ -80,7 +80,7 @@ namespace Lansabex
             {
                 if (scoreList.List[i] != null)
                 {
-                    if (addition)
+                    if (addItems)
                         AddItem(scoreList.List[i], radListViewScore.Groups[group], StaticList.SCORE_ITEMS[i]);
 
                     score += scoreList.List[i].Criteria;
