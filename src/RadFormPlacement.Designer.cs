@@ -155,8 +155,8 @@ namespace Lansabex
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.ThemeName = "ControlDefault";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RadFormDisplacement_FormClosing);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RadFormAlignment_KeyDown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RadFormPlacement_FormClosing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RadFormPlacement_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.radListViewManikin)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radButtonOk)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radCommandBarMain)).EndInit();

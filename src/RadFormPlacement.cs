@@ -194,14 +194,14 @@ namespace Lansabex
                 this.Close();
             }
         }
-        private void RadFormAlignment_KeyDown(object sender, KeyEventArgs e)
+        private void RadFormPlacement_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Escape)
             {
                 this.Close();
             }
         }
-        private void RadFormDisplacement_FormClosing(object sender, FormClosingEventArgs e)
+        private void RadFormPlacement_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.Dispose();
             GC.Collect();

@@ -66,7 +66,7 @@ namespace Lansabex
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.ThemeName = "ControlDefault";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RadFormLine_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RadFormReferenceLine_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.radButtonLine)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radSpinEditorLine)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();

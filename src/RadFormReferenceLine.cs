@@ -67,7 +67,7 @@ namespace Lansabex
                 this.Close();
             }
         }
-        private void RadFormLine_FormClosing(object sender, FormClosingEventArgs e)
+        private void RadFormReferenceLine_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The form is disposed as it closes. ReferenceLine reads a plain field, so the caller
             // can still read it afterwards.
