@@ -123,13 +123,13 @@ namespace Lansabex
                 }
             }
         }
-        private void AddItem(int i, int order, string deviceName, ListViewDataItemGroup dataItemGroup)
+        private void AddItem(int index, int order, string deviceName, ListViewDataItemGroup dataItemGroup)
         {
             // The first cell is blank and the row number appears only as its image. Values follow
             // the column order Order, PreviousOrder, Manikin.
             ListViewDataItem listViewDataItem = new ListViewDataItem(deviceName, new string[] { string.Empty, order.ToString(), deviceName });
-            // i must be a valid index into StaticList.NUMBERING.
-            listViewDataItem.Image = StaticList.NUMBERING[i];
+            // The index must be a valid position in StaticList.NUMBERING.
+            listViewDataItem.Image = StaticList.NUMBERING[index];
             if (dataItemGroup != null)
             {
                 listViewDataItem.Group = dataItemGroup;
