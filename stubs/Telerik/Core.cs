@@ -227,7 +227,7 @@ namespace Telerik.WinControls
             if ((Modifiers & Keys.Shift) != 0) s += "Shift+";
             if ((Modifiers & Keys.Alt) != 0) s += "Alt+";
             foreach (Keys k in KeyMappings)
-                s += k >= Keys.D0 && k <= Keys.D9 ? ((int)(k - Keys.D0)).ToString() : k.ToString();
+                s += k >= Keys.D0 && k <= Keys.D9 ? (k - Keys.D0).ToString() : k.ToString();
             return s;
         }
     }
