@@ -104,12 +104,12 @@ namespace Telerik.WinControls.UI.Docking
     // A strip of tabs: the selected window fills it below the tab row, the others are hidden.
     public class DockTabStrip : Panel, ISupportInitialize
     {
-        internal const int H = 24;
+        internal const int TabRowHeight = 24;
         private DockWindow selected;
 
         public DockTabStrip()
         {
-            Padding = new Padding(0, H, 0, 0);
+            Padding = new Padding(0, TabRowHeight, 0, 0);
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
         }
 
@@ -157,7 +157,7 @@ namespace Telerik.WinControls.UI.Docking
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            e.Graphics.FillRectangle(SystemBrushes.ControlDark, 0, 0, Width, H);
+            e.Graphics.FillRectangle(SystemBrushes.ControlDark, 0, 0, Width, TabRowHeight);
             PaintTabs(e.Graphics, Windows, selected, false, Font);
         }
 
@@ -178,7 +178,7 @@ namespace Telerik.WinControls.UI.Docking
             for (int i = 0; i < r.Length; i++)
             {
                 int len = TextRenderer.MeasureText(l[i].Text, l[i].TabStripItem.Font ?? f).Width + 10;
-                r[i] = vertical ? new Rectangle(1, p, H - 3, len) : new Rectangle(p, 2, len, H - 3);
+                r[i] = vertical ? new Rectangle(1, p, TabRowHeight - 3, len) : new Rectangle(p, 2, len, TabRowHeight - 3);
                 p += len + 2;
             }
             return r;
@@ -231,7 +231,7 @@ namespace Telerik.WinControls.UI.Docking
         {
             this.dock = dock;
             Dock = side;
-            Width = DockTabStrip.H;
+            Width = DockTabStrip.TabRowHeight;
             Visible = false;
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
         }
