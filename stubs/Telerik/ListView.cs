@@ -37,28 +37,28 @@ namespace Telerik.WinControls
         // focuses it, until the messages queued meanwhile have run (Mono takes that name for the active form too: it
         // would refuse to close a dialog over it, and centre dialogs on it). A window manager's name is left alone.
         private static readonly Type X11 = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11");
-        private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static;
+        private const BindingFlags NonPublicStatic = BindingFlags.NonPublic | BindingFlags.Static;
 
         static RadControl()
         {
-            int[] keys = X11?.Assembly.GetType("System.Windows.Forms.X11Keyboard").GetField("nonchar_vkey_key", Hidden).GetValue(null) as int[];
+            int[] keys = X11?.Assembly.GetType("System.Windows.Forms.X11Keyboard").GetField("nonchar_vkey_key", NonPublicStatic).GetValue(null) as int[];
             if (keys != null && keys[(int)Keys.Delete] == 0) keys[(int)Keys.Delete] = 0xFFFF;
         }
 
         public new bool Focus()
         {
             Form form = FindForm();
-            if (X11 != null && form != null && (IntPtr)X11.Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("GetActive", Hidden).Invoke(null, null) == IntPtr.Zero)
+            if (X11 != null && form != null && (IntPtr)X11.Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("GetActive", NonPublicStatic).Invoke(null, null) == IntPtr.Zero)
             {
-                Func<string, object> field = name => X11.GetField(name, Hidden).GetValue(null);
-                object[] check = { field("DisplayHandle"), field("RootWindow"), X11.GetMethod("XInternAtom", Hidden).Invoke(null, new[] { field("DisplayHandle"), "_NET_SUPPORTING_WM_CHECK", false }), IntPtr.Zero, (IntPtr)1, false, (IntPtr)33, null, null, null, null, IntPtr.Zero };
-                X11.GetMethod("XGetWindowProperty", Hidden).Invoke(null, check);
-                if ((IntPtr)check[11] != IntPtr.Zero) X11.GetMethod("XFree", Hidden).Invoke(null, new[] { check[11] });
+                Func<string, object> field = name => X11.GetField(name, NonPublicStatic).GetValue(null);
+                object[] check = { field("DisplayHandle"), field("RootWindow"), X11.GetMethod("XInternAtom", NonPublicStatic).Invoke(null, new[] { field("DisplayHandle"), "_NET_SUPPORTING_WM_CHECK", false }), IntPtr.Zero, (IntPtr)1, false, (IntPtr)33, null, null, null, null, IntPtr.Zero };
+                X11.GetMethod("XGetWindowProperty", NonPublicStatic).Invoke(null, check);
+                if ((IntPtr)check[11] != IntPtr.Zero) X11.GetMethod("XFree", NonPublicStatic).Invoke(null, new[] { check[11] });
                 if ((IntPtr)check[9] != IntPtr.Zero) return base.Focus();
                 Type mode = X11.Assembly.GetType("System.Windows.Forms.PropertyMode");
-                X11.GetMethod("XChangeProperty", Hidden, null, new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), mode, typeof(IntPtr[]), typeof(int) }, null)
+                X11.GetMethod("XChangeProperty", NonPublicStatic, null, new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), mode, typeof(IntPtr[]), typeof(int) }, null)
                     .Invoke(null, new[] { field("DisplayHandle"), field("RootWindow"), field("_NET_ACTIVE_WINDOW"), (IntPtr)33, 32, Enum.ToObject(mode, 0), new[] { form.Handle }, 1 });
-                form.BeginInvoke((MethodInvoker)(() => X11.GetMethod("XDeleteProperty", Hidden).Invoke(null, new[] { field("DisplayHandle"), field("RootWindow"), field("_NET_ACTIVE_WINDOW") })));
+                form.BeginInvoke((MethodInvoker)(() => X11.GetMethod("XDeleteProperty", NonPublicStatic).Invoke(null, new[] { field("DisplayHandle"), field("RootWindow"), field("_NET_ACTIVE_WINDOW") })));
             }
             return base.Focus();
         }
