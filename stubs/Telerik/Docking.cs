@@ -53,7 +53,7 @@ namespace Telerik.WinControls.UI.Docking
     {
         internal DockState state;
         internal DockTabStrip home;
-        internal bool right;
+        internal bool onRight;
         internal RadDock manager;
         internal Form floatForm;
 
@@ -375,7 +375,7 @@ namespace Telerik.WinControls.UI.Docking
                             windows.Add(w);
                             w.manager = this;
                             w.home = s;
-                            w.right = main != null && !isMain;
+                            w.onRight = main != null && !isMain;
                             DockState want = w.state;
                             w.state = s is DocumentTabStrip ? DockState.TabbedDocument : DockState.Docked;
                             if (want != DockState.Docked && want != DockState.TabbedDocument) wanted.Add(new KeyValuePair<DockWindow, DockState>(w, want));
@@ -458,7 +458,7 @@ namespace Telerik.WinControls.UI.Docking
                 if (w.Parent != host) host.Controls.Add(w);
                 host.Select(w);
             }
-            else if (s == DockState.AutoHide) (w.right ? right : left).Windows.Add(w);
+            else if (s == DockState.AutoHide) (w.onRight ? right : left).Windows.Add(w);
             else if (s == DockState.Floating) Float(w);
             UpdateParts();
             DockStateChanged?.Invoke(this, new DockWindowEventArgs(w));
@@ -517,10 +517,10 @@ namespace Telerik.WinControls.UI.Docking
         private void ShowPopup(DockWindow w)
         {
             HidePopup();
-            AutoHideBar bar = w.right ? right : left;
+            AutoHideBar bar = w.onRight ? right : left;
             int width = w.home != null && w.home.Width > 0 ? w.home.Width : 250;
-            popup.Bounds = new Rectangle(w.right ? bar.Left - width : bar.Right, 0, width, ClientSize.Height);
-            popup.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | (w.right ? AnchorStyles.Right : AnchorStyles.Left);
+            popup.Bounds = new Rectangle(w.onRight ? bar.Left - width : bar.Right, 0, width, ClientSize.Height);
+            popup.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | (w.onRight ? AnchorStyles.Right : AnchorStyles.Left);
             w.Dock = DockStyle.Fill;
             w.Visible = true;
             popup.Controls.Add(w);
