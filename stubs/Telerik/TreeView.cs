@@ -179,19 +179,19 @@ namespace Telerik.WinControls.UI
             {
                 filter = Convert.ToString(value) ?? "";
                 view.BeginUpdate();
-                Show(Nodes, view.Nodes);
+                ShowMatching(Nodes, view.Nodes);
                 view.EndUpdate();
                 view.ExpandAll();
             }
         }
 
-        private bool Show(RadTreeNodeCollection nodes, TreeNodeCollection target)
+        private bool ShowMatching(RadTreeNodeCollection nodes, TreeNodeCollection target)
         {
             bool any = false;
             target.Clear();
             foreach (RadTreeNode n in nodes)
             {
-                if (!(Show(n.Nodes, n.View.Nodes) | n.Text.Contains(filter))) continue;
+                if (!(ShowMatching(n.Nodes, n.View.Nodes) | n.Text.Contains(filter))) continue;
                 target.Add(n.View);
                 any = true;
             }
