@@ -73,7 +73,7 @@ namespace Lansabex
         private Telerik.WinControls.UI.RadMenuItem radMenuItemScenario;
         private Telerik.WinControls.UI.RadMenuItem radMenuItemScore;
         private Telerik.WinControls.UI.RadMenuItem radMenuItemTime;
-        private Telerik.WinControls.UI.RadMenuItem radMenuItemProductInfomation;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItemProductInformation;
         private Telerik.WinControls.UI.RadMenuItem radMenuItemUserManual;
         private Telerik.WinControls.UI.RadMenuItem radMenuItemErrorReporting;
         private Telerik.WinControls.UI.CommandBarToggleButton commandBarToggleButtonStart;
@@ -121,7 +121,7 @@ namespace Lansabex
         private Telerik.WinControls.UI.RadMenuItem radMenuItemPlacement;
         private Telerik.WinControls.UI.RadMenuItem radMenuItemFont;
         private Telerik.WinControls.UI.RadMenu radMenuMain;
-        private Telerik.WinControls.UI.RadMenuItem radMenuItemHistoryFitler;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItemHistoryFilter;
         private Telerik.WinControls.UI.RadMenuSeparatorItem radMenuSeparatorItem2;
         private Telerik.WinControls.UI.RadMenuSeparatorItem radMenuSeparatorItem4;
         private Telerik.WinControls.UI.RadMenuItem radMenuItemPatientMonitorEnable;
@@ -276,10 +276,10 @@ namespace Lansabex
             this.radMenuItemRegistration = new Telerik.WinControls.UI.RadMenuItem();
             this.radMenuSeparatorItem2 = new Telerik.WinControls.UI.RadMenuSeparatorItem();
             this.radMenuSeparatorItem4 = new Telerik.WinControls.UI.RadMenuSeparatorItem();
-            this.radMenuItemProductInfomation = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItemProductInformation = new Telerik.WinControls.UI.RadMenuItem();
             this.radMenuItemUserManual = new Telerik.WinControls.UI.RadMenuItem();
             this.radMenuItemErrorReporting = new Telerik.WinControls.UI.RadMenuItem();
-            this.radMenuItemHistoryFitler = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItemHistoryFilter = new Telerik.WinControls.UI.RadMenuItem();
             this.radMenuMain = new Telerik.WinControls.UI.RadMenu();
             this.radSeparatorCommandBar = new Telerik.WinControls.UI.RadSeparator();
             this.commandBarStripElementMetronome = new Telerik.WinControls.UI.CommandBarStripElement();
@@ -1366,7 +1366,7 @@ namespace Lansabex
             this.radMenuItemRegistration,
             this.radMenuSeparatorItem2,
             this.radMenuSeparatorItem4,
-            this.radMenuItemProductInfomation,
+            this.radMenuItemProductInformation,
             this.radMenuItemUserManual,
             this.radMenuItemErrorReporting});
             this.radMenuItemHelp.Name = "radMenuItemHelp";
@@ -1388,12 +1388,12 @@ namespace Lansabex
             this.radMenuSeparatorItem4.Name = "radMenuSeparatorItem4";
             this.radMenuSeparatorItem4.Text = "radMenuSeparatorItem4";
             // 
-            // radMenuItemProductInfomation
+            // radMenuItemProductInformation
             // 
-            this.radMenuItemProductInfomation.Image = ((System.Drawing.Image)(resources.GetObject("radMenuItemProductInfomation.Image")));
-            this.radMenuItemProductInfomation.Name = "radMenuItemProductInfomation";
-            this.radMenuItemProductInfomation.Text = "Product Infomation";
-            this.radMenuItemProductInfomation.Click += new System.EventHandler(this.radMenuItemProductInfomation_Click);
+            this.radMenuItemProductInformation.Image = ((System.Drawing.Image)(resources.GetObject("radMenuItemProductInformation.Image")));
+            this.radMenuItemProductInformation.Name = "radMenuItemProductInformation";
+            this.radMenuItemProductInformation.Text = "Product Infomation";
+            this.radMenuItemProductInformation.Click += new System.EventHandler(this.radMenuItemProductInformation_Click);
             // 
             // radMenuItemUserManual
             // 
@@ -1409,13 +1409,13 @@ namespace Lansabex
             this.radMenuItemErrorReporting.Text = "Error Reporting";
             this.radMenuItemErrorReporting.Click += new System.EventHandler(this.radMenuItemErrorReporting_Click);
             // 
-            // radMenuItemHistoryFitler
+            // radMenuItemHistoryFilter
             // 
-            this.radMenuItemHistoryFitler.AutoToolTip = true;
-            this.radMenuItemHistoryFitler.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.radMenuItemHistoryFitler.Image = ((System.Drawing.Image)(resources.GetObject("radMenuItemHistoryFitler.Image")));
-            this.radMenuItemHistoryFitler.Name = "radMenuItemHistoryFitler";
-            this.radMenuItemHistoryFitler.Text = "Filter";
+            this.radMenuItemHistoryFilter.AutoToolTip = true;
+            this.radMenuItemHistoryFilter.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
+            this.radMenuItemHistoryFilter.Image = ((System.Drawing.Image)(resources.GetObject("radMenuItemHistoryFilter.Image")));
+            this.radMenuItemHistoryFilter.Name = "radMenuItemHistoryFilter";
+            this.radMenuItemHistoryFilter.Text = "Filter";
             // 
             // radMenuMain
             // 
@@ -1425,7 +1425,7 @@ namespace Lansabex
             this.radMenuItemView,
             this.radMenuItemWindow,
             this.radMenuItemPreferences,
-            this.radMenuItemHistoryFitler,
+            this.radMenuItemHistoryFilter,
             this.radMenuItemHelp});
             // 
             // radSeparatorCommandBar

@@ -1257,7 +1257,7 @@ namespace Lansabex
                 stagePanelList[i].AllowDrop = true;
                 stagePanelList[i].Click += new EventHandler(stagePanel_Click);
                 stagePanelList[i].UserDoubleClicked += new EventHandler(stagePanel_UserDoubleClicked);
-                stagePanelList[i].DragFinished += new EventHandler(stagePanel_dragFinished);
+                stagePanelList[i].DragFinished += new EventHandler(stagePanel_DragFinished);
                 stagePanelList[i].UserMouseExpanding += new EventHandler(RadFormMain_UserMouseExpanding);                
                 radPanelStage.Controls.Add(stagePanelList[i]);
 
@@ -1851,17 +1851,17 @@ namespace Lansabex
         #region InitGraph
         private void InitGraph()
         {
-            commandBarToggleButtonGraphCompression.ToggleStateChanging += new StateChangingEventHandler(radToggleButtonElementGraphView_ToggleStateChanging);
-            commandBarToggleButtonGraphHistory.ToggleStateChanging += new StateChangingEventHandler(radToggleButtonElementGraphView_ToggleStateChanging);
-            commandBarToggleButtonGraphRespiration.ToggleStateChanging += new StateChangingEventHandler(radToggleButtonElementGraphView_ToggleStateChanging);
+            commandBarToggleButtonGraphCompression.ToggleStateChanging += new StateChangingEventHandler(commandBarToggleButtonGraph_ToggleStateChanging);
+            commandBarToggleButtonGraphHistory.ToggleStateChanging += new StateChangingEventHandler(commandBarToggleButtonGraph_ToggleStateChanging);
+            commandBarToggleButtonGraphRespiration.ToggleStateChanging += new StateChangingEventHandler(commandBarToggleButtonGraph_ToggleStateChanging);
 
-            commandBarToggleButtonGraphCompression.ToggleStateChanged += new StateChangedEventHandler(radToggleButtonElementGraphView_ToggleStateChanged);
-            commandBarToggleButtonGraphHistory.ToggleStateChanged += new StateChangedEventHandler(radToggleButtonElementGraphView_ToggleStateChanged);
-            commandBarToggleButtonGraphRespiration.ToggleStateChanged += new StateChangedEventHandler(radToggleButtonElementGraphView_ToggleStateChanged);
+            commandBarToggleButtonGraphCompression.ToggleStateChanged += new StateChangedEventHandler(commandBarToggleButtonGraph_ToggleStateChanged);
+            commandBarToggleButtonGraphHistory.ToggleStateChanged += new StateChangedEventHandler(commandBarToggleButtonGraph_ToggleStateChanged);
+            commandBarToggleButtonGraphRespiration.ToggleStateChanged += new StateChangedEventHandler(commandBarToggleButtonGraph_ToggleStateChanged);
             commandBarButtonGraphOption.Click += new EventHandler(CommandBarButtonGraphOption_Click);
         }
 
-        private void radToggleButtonElementGraphView_ToggleStateChanging(object sender, StateChangingEventArgs args)
+        private void commandBarToggleButtonGraph_ToggleStateChanging(object sender, StateChangingEventArgs args)
         {
             try
             {
@@ -1896,7 +1896,7 @@ namespace Lansabex
             }
         }
 
-        private void radToggleButtonElementGraphView_ToggleStateChanged(object sender, StateChangedEventArgs args)
+        private void commandBarToggleButtonGraph_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
             SingleViewer();
         }
@@ -2307,7 +2307,7 @@ namespace Lansabex
             }
         }
 
-        private void stagePanel_dragFinished(object sender, EventArgs e)
+        private void stagePanel_DragFinished(object sender, EventArgs e)
         {
             StagePanel stagePanel = sender as StagePanel;
             if (stagePanel != null)
@@ -2732,7 +2732,7 @@ namespace Lansabex
             radListViewHistory.CellFormatting += new ListViewCellFormattingEventHandler(radListViewHistory_CellFormatting);
             radListViewHistory.SizeChanged += new EventHandler(radListViewHistory_SizeChanged);
             radListViewHistory.ItemMouseClick += new ListViewItemEventHandler(radListViewHistory_ItemMouseClick);
-            radMenuItemHistoryFitler.Click += new EventHandler(RadMenuItemHistoryFitler_Click);
+            radMenuItemHistoryFilter.Click += new EventHandler(RadMenuItemHistoryFilter_Click);
 
             filterAuto = new FilterDescriptor(radListViewHistory.Columns["Id"].Name, Telerik.WinControls.Data.FilterOperator.Contains, 0);
             filterManual = new FilterDescriptor(radListViewHistory.Columns["Id"].Name, Telerik.WinControls.Data.FilterOperator.Contains, 1);
@@ -2740,7 +2740,7 @@ namespace Lansabex
             Filtering();
         }
 
-        private void RadMenuItemHistoryFitler_Click(object sender, EventArgs e)
+        private void RadMenuItemHistoryFilter_Click(object sender, EventArgs e)
         {
             RadFormFilter form = new RadFormFilter();
             form.ShowDialog();
@@ -2912,7 +2912,7 @@ namespace Lansabex
         }
         #endregion
 
-        private void radMenuItemProductInfomation_Click(object sender, EventArgs e)
+        private void radMenuItemProductInformation_Click(object sender, EventArgs e)
         {
             CreateRadForm(new RadFormIntro());
         }

@@ -138,7 +138,7 @@ public partial class MainWindowTests
     public void Preference_HelpShowsProductInformationAndReportsWhatItCannotOpen()
     {
         Start();
-        Inside<RadFormIntro>(Get<RadMenuItem>("radMenuItemProductInfomation"));
+        Inside<RadFormIntro>(Get<RadMenuItem>("radMenuItemProductInformation"));
         Func<string> report = () => File.Exists(StaticList.ERR_REPORT_PATH) ? File.ReadAllText(StaticList.ERR_REPORT_PATH) : "";
         int before = report().Length;
         UserClick("radMenuItemUserManual");

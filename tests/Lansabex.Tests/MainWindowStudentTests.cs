@@ -68,7 +68,7 @@ public partial class MainWindowTests
 
         // Filter: only manual events stay.
         OnDialog<RadFormFilter>(f => { Member<RadCheckBox>(f, "radCheckBoxFilterAuto").Checked = false; CallOn(f, "radButtonOk_Click", f, EventArgs.Empty); });
-        Get<RadMenuItem>("radMenuItemHistoryFitler").PerformClick();
+        Get<RadMenuItem>("radMenuItemHistoryFilter").PerformClick();
         Assert.False(StaticList.OPTION_FILTER_AUTO);
         Assert.NotEmpty(Get<RadListView>("radListViewHistory").FilterDescriptors);
 
