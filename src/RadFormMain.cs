@@ -950,7 +950,7 @@ namespace Lansabex
                     bluetooth[i].Send(new byte[] {0, 
                                                   (byte)ScenarioDescription.Metronome(metronome[i]), 
                                                   (byte)ScenarioDescription.Pulse("0"), 
-                                                  (byte)ScenarioDescription.ECG(ResourceLib.ecgCalse1), 
+                                                  (byte)ScenarioDescription.ECG(ResourceLib.ecgCase1), 
                                                   (byte)ScenarioDescription.RR("0"), 
                                                   (byte)ScenarioDescription.Pupil(ResourceLib.pupilCase1),
                                                   255 });
@@ -2963,7 +2963,7 @@ namespace Lansabex
                     bluetooth[i].Send(new byte[] {0, 
                                                   (byte)ScenarioDescription.Metronome(metronome[i]), 
                                                   (byte)ScenarioDescription.Pulse("0"), 
-                                                  (byte)ScenarioDescription.ECG(ResourceLib.ecgCalse1),
+                                                  (byte)ScenarioDescription.ECG(ResourceLib.ecgCase1),
                                                   (byte)ScenarioDescription.RR("0"), 
                                                   (byte)ScenarioDescription.Pupil(ResourceLib.pupilCase1),
                                                   255 });                    
@@ -3119,32 +3119,32 @@ namespace Lansabex
                     bluetooth[i].Result.PatientState.PR = (byte)ScenarioDescription.Pulse(bluetooth[i].Result.selectedScenario().Pulse);
                     int heartRate = 0;
 
-                    if (ecg.Equals(ResourceLib.ecgCalse2))
+                    if (ecg.Equals(ResourceLib.ecgCase2))
                     {
                         heartRate = 80;
                         bluetooth[i].Result.PatientState.IsPeriodic = true;
                     }
-                    else if (ecg.Equals(ResourceLib.ecgCalse3))
+                    else if (ecg.Equals(ResourceLib.ecgCase3))
                     {
                         heartRate = 60;
                         bluetooth[i].Result.PatientState.IsPeriodic = false;
                     }
-                    else if (ecg.Equals(ResourceLib.ecgCalse4))
+                    else if (ecg.Equals(ResourceLib.ecgCase4))
                     {
                         heartRate = 30;
                         bluetooth[i].Result.PatientState.IsPeriodic = false;
                     }
-                    else if (ecg.Equals(ResourceLib.ecgCalse5))
+                    else if (ecg.Equals(ResourceLib.ecgCase5))
                     {
                         heartRate = 120;
                         bluetooth[i].Result.PatientState.IsPeriodic = true;
                     }
-                    else if (ecg.Equals(ResourceLib.ecgCalse6))
+                    else if (ecg.Equals(ResourceLib.ecgCase6))
                     {
                         heartRate = 60;
                         bluetooth[i].Result.PatientState.IsPeriodic = false;
                     }
-                    else if (ecg.Equals(ResourceLib.ecgCalse7))
+                    else if (ecg.Equals(ResourceLib.ecgCase7))
                     {
                         heartRate = 80;
                         bluetooth[i].Result.PatientState.IsPeriodic = true;

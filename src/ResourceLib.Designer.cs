@@ -584,63 +584,63 @@ namespace Lansabex {
         /// <summary>
         ///   Looks up a localized string similar to ECG case 1 : Electric Activity.
         /// </summary>
-        internal static string ecgCalse1 {
+        internal static string ecgCase1 {
             get {
-                return ResourceManager.GetString("ecgCalse1", resourceCulture);
+                return ResourceManager.GetString("ecgCase1", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to ECG case 2 : Incorrect positon(wrong position).
         /// </summary>
-        internal static string ecgCalse2 {
+        internal static string ecgCase2 {
             get {
-                return ResourceManager.GetString("ecgCalse2", resourceCulture);
+                return ResourceManager.GetString("ecgCase2", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to ECG case 3 : Incorrect positon(wrong position).
         /// </summary>
-        internal static string ecgCalse3 {
+        internal static string ecgCase3 {
             get {
-                return ResourceManager.GetString("ecgCalse3", resourceCulture);
+                return ResourceManager.GetString("ecgCase3", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to ECG case 4 : Incorrect positon(wrong position).
         /// </summary>
-        internal static string ecgCalse4 {
+        internal static string ecgCase4 {
             get {
-                return ResourceManager.GetString("ecgCalse4", resourceCulture);
+                return ResourceManager.GetString("ecgCase4", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to ECG case 5 : Ventricular fibrillation.
         /// </summary>
-        internal static string ecgCalse5 {
+        internal static string ecgCase5 {
             get {
-                return ResourceManager.GetString("ecgCalse5", resourceCulture);
+                return ResourceManager.GetString("ecgCase5", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to ECG case 6 : Ventricular flutter.
         /// </summary>
-        internal static string ecgCalse6 {
+        internal static string ecgCase6 {
             get {
-                return ResourceManager.GetString("ecgCalse6", resourceCulture);
+                return ResourceManager.GetString("ecgCase6", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to ECG case 7 : No cardiac activity.
         /// </summary>
-        internal static string ecgCalse7 {
+        internal static string ecgCase7 {
             get {
-                return ResourceManager.GetString("ecgCalse7", resourceCulture);
+                return ResourceManager.GetString("ecgCase7", resourceCulture);
             }
         }
         

@@ -20,13 +20,13 @@ namespace Lansabex
 
             switch (idx)
             {
-                case 0: ret = ResourceLib.ecgCalse1; break;
-                case 1: ret = ResourceLib.ecgCalse2; break;
-                case 2: ret = ResourceLib.ecgCalse3; break;
-                case 3: ret = ResourceLib.ecgCalse4; break;
-                case 4: ret = ResourceLib.ecgCalse5; break;
-                case 5: ret = ResourceLib.ecgCalse6; break;
-                case 6: ret = ResourceLib.ecgCalse7; break;
+                case 0: ret = ResourceLib.ecgCase1; break;
+                case 1: ret = ResourceLib.ecgCase2; break;
+                case 2: ret = ResourceLib.ecgCase3; break;
+                case 3: ret = ResourceLib.ecgCase4; break;
+                case 4: ret = ResourceLib.ecgCase5; break;
+                case 5: ret = ResourceLib.ecgCase6; break;
+                case 6: ret = ResourceLib.ecgCase7; break;
                 default: ret = null; break;
             }
             return ret;
@@ -43,13 +43,13 @@ namespace Lansabex
 
             // If two resource strings are equal, the first match wins and the later index can
             // never be returned.
-            if (text.ToString() == ResourceLib.ecgCalse1) { ret = 0; }
-            else if (text.ToString() == ResourceLib.ecgCalse2) { ret = 1; }
-            else if (text.ToString() == ResourceLib.ecgCalse3) { ret = 2; }
-            else if (text.ToString() == ResourceLib.ecgCalse4) { ret = 3; }
-            else if (text.ToString() == ResourceLib.ecgCalse5) { ret = 4; }
-            else if (text.ToString() == ResourceLib.ecgCalse6) { ret = 5; }
-            else if (text.ToString() == ResourceLib.ecgCalse7) { ret = 6; }
+            if (text.ToString() == ResourceLib.ecgCase1) { ret = 0; }
+            else if (text.ToString() == ResourceLib.ecgCase2) { ret = 1; }
+            else if (text.ToString() == ResourceLib.ecgCase3) { ret = 2; }
+            else if (text.ToString() == ResourceLib.ecgCase4) { ret = 3; }
+            else if (text.ToString() == ResourceLib.ecgCase5) { ret = 4; }
+            else if (text.ToString() == ResourceLib.ecgCase6) { ret = 5; }
+            else if (text.ToString() == ResourceLib.ecgCase7) { ret = 6; }
 
             return ret;
         }
