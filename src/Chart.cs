@@ -228,9 +228,9 @@ namespace Lansabex
                 // plot gives 360 px above the baseline.
                 float linePosition = gLine * rectInner.Height / yMax;                
                 using (Pen pen = new Pen(StaticList.CHART_REFERENCE_COLOR, 1))
-                    g.DrawLine(pen, begin.X, (float)(rectInner.Y + rectInner.Height - linePosition), rectInner.Width + rectInner.X, (float)(rectInner.Y + rectInner.Height - linePosition));
+                    g.DrawLine(pen, begin.X, rectInner.Y + rectInner.Height - linePosition, rectInner.Width + rectInner.X, rectInner.Y + rectInner.Height - linePosition);
                 using (SolidBrush brush = new SolidBrush(StaticList.CHART_REFERENCE_COLOR))
-                    g.DrawString(string.Format(" {0}%", gLine), S_T_Value1.Font, brush, new PointF(end.X , (float)(rectInner.Y + rectInner.Height - linePosition)), StaticList.SF_C_N.Format());
+                    g.DrawString(string.Format(" {0}%", gLine), S_T_Value1.Font, brush, new PointF(end.X , rectInner.Y + rectInner.Height - linePosition), StaticList.SF_C_N.Format());
             }
             
             
@@ -280,8 +280,8 @@ namespace Lansabex
                             {
                                 if (flicker > interval)
                                 {                                    
-                                    Color bColor = Color.FromArgb(127, (int)collection.list[i].color[0].R, (int)collection.list[i].color[0].G, (int)collection.list[i].color[0].B);
-                                    Color bColor2 = Color.FromArgb(127, (int)collection.list[i].color[1].R, (int)collection.list[i].color[1].G, (int)collection.list[i].color[1].B);
+                                    Color bColor = Color.FromArgb(127, collection.list[i].color[0].R, collection.list[i].color[0].G, collection.list[i].color[0].B);
+                                    Color bColor2 = Color.FromArgb(127, collection.list[i].color[1].R, collection.list[i].color[1].G, collection.list[i].color[1].B);
                                     using (LinearGradientBrush brush = new LinearGradientBrush(rect, bColor, bColor2, 90))
                                         g.FillRectangle(brush, rect);
                                 }

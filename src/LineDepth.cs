@@ -76,10 +76,10 @@ namespace Lansabex
         /// </summary>
         private void JoinLine(Graphics g, float height, int xOffset, float yOffset, int xScale, int i)
         {
-            float y1 = (((float)(100 - this.GetValue(i + xOffset))) / 100f) * height + yOffset;
-            float y2 = (((float)(100 - this.GetValue((i + 1) + xOffset))) / 100f) * height + yOffset;
+            float y1 = ((100 - this.GetValue(i + xOffset)) / 100f) * height + yOffset;
+            float y2 = ((100 - this.GetValue((i + 1) + xOffset)) / 100f) * height + yOffset;
             using (Pen pen = new Pen(StaticList.COMPRESSION_COLOR, 3f))
-                g.DrawLine(pen, new PointF((float)(i * xScale), y1), new PointF((float)((i + 1) * xScale), y2));
+                g.DrawLine(pen, new PointF(i * xScale, y1), new PointF((i + 1) * xScale, y2));
         }
 
         private byte GetValue(int value)
@@ -115,7 +115,7 @@ namespace Lansabex
                 // bottom to top.
                 float startAngle = 90f;
 
-                g.FillPath(new SolidBrush(StaticList.ARC_BG_COLOR), RoundedRectangle.Create(new Rectangle(Convert.ToInt32(left) - 15, Convert.ToInt32(top) - 15, Convert.ToInt32((float)(diameter + leftMargine + 30f)), Convert.ToInt32((float)(diameter + 30f))), 15, RoundedRectangle.RectangleCorners.All));
+                g.FillPath(new SolidBrush(StaticList.ARC_BG_COLOR), RoundedRectangle.Create(new Rectangle(Convert.ToInt32(left) - 15, Convert.ToInt32(top) - 15, Convert.ToInt32(diameter + leftMargine + 30f), Convert.ToInt32(diameter + 30f)), 15, RoundedRectangle.RectangleCorners.All));
                 g.DrawArc(new Pen(new SolidBrush(StaticList.ARC_INNER_COLOR), 10f), new RectangleF(left, top, diameter, diameter), startAngle, 180f);
 
                 this.DrawArc(g, diameter, left, top, startAngle, this.compression.CompressionData.getVelocity(), ResourceLib.unit_comp_velocity);
@@ -160,8 +160,8 @@ namespace Lansabex
             // fills 90 px.
             float barValue = (diameter * value) / 100f;
 
-            g.FillRectangle(new SolidBrush(StaticList.ARC_INNER_COLOR), new RectangleF(left + diameter + barWidth, top, (float)barWidth, diameter));
-            g.FillRectangle(new SolidBrush(color), new RectangleF(left + diameter + barWidth, top, (float)barWidth, barValue));
+            g.FillRectangle(new SolidBrush(StaticList.ARC_INNER_COLOR), new RectangleF(left + diameter + barWidth, top, barWidth, diameter));
+            g.FillRectangle(new SolidBrush(color), new RectangleF(left + diameter + barWidth, top, barWidth, barValue));
             g.DrawString(string.Format("{0}", Unit.ConvertLength(value)), StaticList.TEXTINFO_DRAW_6.Font, new SolidBrush(color), new PointF(left + diameter + 50f, (top + (diameter / 2f)) - 10f), StaticList.SF_C_C.Format());
             g.DrawString(string.Format("{0}", Lansabex.Properties.Settings.Default.unit_length), StaticList.TEXTINFO_DRAW_2.Font, new SolidBrush(color), new PointF(left + diameter + 50f, (top + (diameter / 2f)) + 10f), StaticList.SF_C_C.Format());
         }
@@ -217,11 +217,11 @@ namespace Lansabex
                 {
                     if (((i + 1 - xScroll) * xScale) <= width)
                     {
-                        float y1 = (((float)(100 - this.result.dList[i].depth)) / 100f) * height + yOffset;
-                        float y2 = (((float)(100 - this.result.dList[i + 1].depth)) / 100f) * height + yOffset;
+                        float y1 = ((100 - this.result.dList[i].depth) / 100f) * height + yOffset;
+                        float y2 = ((100 - this.result.dList[i + 1].depth) / 100f) * height + yOffset;
 
                         using (Pen pen = new Pen(StaticList.COMPRESSION_COLOR, 3f))
-                            g.DrawLine(pen, new PointF((float)((i - xScroll) * xScale), y1), new PointF((float)((i + 1 - xScroll) * xScale), y2));
+                            g.DrawLine(pen, new PointF((i - xScroll) * xScale, y1), new PointF((i + 1 - xScroll) * xScale, y2));
                     }
                 }
                 int offset = 0;
@@ -247,7 +247,7 @@ namespace Lansabex
             if (StaticList.OPTION_LEGEND_RANGE)
             {
                 // Alpha 20 makes the valid-depth line a faint version of the trace colour.
-                Color color = Color.FromArgb(20, (int)StaticList.COMPRESSION_COLOR.R, (int)StaticList.COMPRESSION_COLOR.G, (int)StaticList.COMPRESSION_COLOR.B);
+                Color color = Color.FromArgb(20, StaticList.COMPRESSION_COLOR.R, StaticList.COMPRESSION_COLOR.G, StaticList.COMPRESSION_COLOR.B);
 
                 g.DrawLine(new Pen(new SolidBrush(color)), new PointF(0f, ((this.result.GuideLine.CompValidLine / 100f) * height) + yOffset), new PointF(width, ((this.result.GuideLine.CompValidLine / 100f) * height) + yOffset));
 
@@ -286,7 +286,7 @@ namespace Lansabex
             for (int i = this.compression.MaxDepthPointList.Count - 1; i > -1; i--)
             {
                 float x1 = (this.compression.MaxDepthPointList[i].X - xOffset) * xScale;
-                float y1 = (((float)this.compression.MaxDepthPointList[i].Depth) / 100f) * height + yOffset;
+                float y1 = (this.compression.MaxDepthPointList[i].Depth / 100f) * height + yOffset;
 
                 this.MaxPoint(g, yOffset, i, x1, y1);
                 this.VelocityLine(g, width, height, xOffset, yOffset, xScale, i, x1);
@@ -379,8 +379,8 @@ namespace Lansabex
             {
                 float x2 = (this.compression.MaxDepthPointList[i + 1].X - xOffset) * xScale;
                 // The same 0.3 / 0.7 rate mapping as GetRef, but without yOffset.
-                float y1 = (height * (1f - (((float)this.compression.MaxDepthPointList[i].Velocity) / 220f)) * 0.3f) + (height * 0.7f);
-                float y2 = (height * (1f - (((float)this.compression.MaxDepthPointList[i + 1].Velocity) / 220f)) * 0.3f) + (height * 0.7f);
+                float y1 = (height * (1f - (this.compression.MaxDepthPointList[i].Velocity / 220f)) * 0.3f) + (height * 0.7f);
+                float y2 = (height * (1f - (this.compression.MaxDepthPointList[i + 1].Velocity / 220f)) * 0.3f) + (height * 0.7f);
 
                 g.DrawLine(new Pen(StaticList.VELOCITY_FORE_COLOR, 2f), x1, y1 - 1f, x2, y2 - 1f);
             }
@@ -413,7 +413,7 @@ namespace Lansabex
         /// </summary>
         private static void Erase(Graphics g, int width, float height, float yOffset)
         {
-            g.FillRectangle(new SolidBrush(StaticList.TABLE_BG_COLOR), new RectangleF((float)width, yOffset, (float)StaticList.WIDTH_GAP, height));
+            g.FillRectangle(new SolidBrush(StaticList.TABLE_BG_COLOR), new RectangleF(width, yOffset, StaticList.WIDTH_GAP, height));
             int offset = 1;
 
             g.DrawRectangle(new Pen(new SolidBrush(StaticList.TABLE_BORDER_COLOR), 0.1f), new Rectangle(width, (int)yOffset, StaticList.WIDTH_GAP - (offset * 2), ((int)height) - (offset * 2)));
