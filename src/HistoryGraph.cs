@@ -38,10 +38,9 @@ namespace Lansabex {
             try {
                 Bg(g, width, height, yOffset);
 
-                int xOffset = 0;
                 // Scrolling ignores the data length and starts from xScroll columns, so the view
                 // stays where the user scrolled.
-                GetPoint(g, width, height, xOffset + xScroll, yOffset, xScale);
+                GetPoint(g, width, height, xScroll, yOffset, xScale);
 
                 Erase(g, width, height, yOffset);
             }

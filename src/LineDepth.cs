@@ -224,11 +224,10 @@ namespace Lansabex
                             g.DrawLine(pen, new PointF((i - xScroll) * xScale, y1), new PointF((i + 1 - xScroll) * xScale, y2));
                     }
                 }
-                int offset = 0;
                 // The same overlays as Drawing, shifted by xScroll so they stay aligned with the
                 // scrolled trace. The dial is not drawn here.
-                this.GetPoint(g, width, height, offset + xScroll, yOffset, xScale);
-                this.DrawTime(g, height, offset + xScroll, xScale);
+                this.GetPoint(g, width, height, xScroll, yOffset, xScale);
+                this.DrawTime(g, height, xScroll, xScale);
                 Erase(g, width, height, yOffset);
                 this.DrawTable(g, width, height, yOffset);
             }

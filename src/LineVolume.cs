@@ -165,24 +165,19 @@ namespace Lansabex
             {
                 Bg(g, width, height, yOffset);
 
-                int value = 0;
-                
                 for (int i = xScroll; i < result.dList.Count - 1; i++)
                 {
                     //width / xScale 이하로만 그림
                     if ((i + 1 - xScroll) * xScale <= width)
                     {
-                        int value1 = result.dList[i].volume;
-                        int value2 = result.dList[i + 1].volume;
-
-                        float y1 = (100 - value1) / 100F * height + yOffset;
-                        float y2 = (100 - value2) / 100F * height + yOffset;
+                        float y1 = (100 - result.dList[i].volume) / 100F * height + yOffset;
+                        float y2 = (100 - result.dList[i + 1].volume) / 100F * height + yOffset;
                         using (Pen pen = new Pen(StaticList.RESPIRATION_COLOR, 3))
                             g.DrawLine(pen, new PointF((i - xScroll) * xScale, y1), new PointF((i + 1 - xScroll) * xScale, y2));
                     }
                 }
 
-                GetPoint(g, width, height, value + xScroll, yOffset, xScale);
+                GetPoint(g, width, height, xScroll, yOffset, xScale);
                 Erase(g, width, height, yOffset);
 
                 DrawTable(g, width, height, yOffset);
