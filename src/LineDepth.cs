@@ -82,9 +82,9 @@ namespace Lansabex
                 g.DrawLine(pen, new PointF(i * xScale, y1), new PointF((i + 1) * xScale, y2));
         }
 
-        private byte GetValue(int value)
+        private byte GetValue(int index)
         {
-            return this.result.dList[value].depth;
+            return this.result.dList[index].depth;
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace Lansabex
         {
             if (this.compression.CompressionData.getMaxDepth() != 0)
             {
-                int leftMargine = 60;
+                int gap = 60;
                 float diameter;
                 // The dial diameter is half the height, capped at 180 px once the height reaches
                 // 360 px.
@@ -109,13 +109,13 @@ namespace Lansabex
                 }
                 // The dial, the bar and a 60 px label margin are centred together. The background
                 // panel adds 15 px of padding on each side.
-                float left = (width - diameter - leftMargine) / 2f;
+                float left = (width - diameter - gap) / 2f;
                 float top = ((height - diameter) / 2f) + yOffset;
                 // Starting at 90° with a 180° sweep traces the left half of the circle, going from
                 // bottom to top.
                 float startAngle = 90f;
 
-                g.FillPath(new SolidBrush(StaticList.ARC_BG_COLOR), RoundedRectangle.Create(new Rectangle(Convert.ToInt32(left) - 15, Convert.ToInt32(top) - 15, Convert.ToInt32(diameter + leftMargine + 30f), Convert.ToInt32(diameter + 30f)), 15, RoundedRectangle.RectangleCorners.All));
+                g.FillPath(new SolidBrush(StaticList.ARC_BG_COLOR), RoundedRectangle.Create(new Rectangle(Convert.ToInt32(left) - 15, Convert.ToInt32(top) - 15, Convert.ToInt32(diameter + gap + 30f), Convert.ToInt32(diameter + 30f)), 15, RoundedRectangle.RectangleCorners.All));
                 g.DrawArc(new Pen(new SolidBrush(StaticList.ARC_INNER_COLOR), 10f), new RectangleF(left, top, diameter, diameter), startAngle, 180f);
 
                 this.DrawArc(g, diameter, left, top, startAngle, this.compression.CompressionData.getVelocity(), ResourceLib.unit_comp_velocity);
@@ -315,18 +315,18 @@ namespace Lansabex
                         g.FillRectangle(new SolidBrush(StaticList.CONTINUOUS_COLOR), new RectangleF(x1, 0f, x2 - x1, height * 0.1f));
 
                         long countWidth = this.compression.beginTimeCount[i + 1] - this.compression.beginTimeCount[i];
-                        int cpipRate = 0;
+                        int compVelocity = 0;
                         if (timeInterval != 0)
                         {
                             // Rate per minute from the count over the interval. The factors
                             // 60·2·10 convert the sample units. Example: 10 counts over 100 units
                             // gives 120. The guard prevents division by zero when two begin times
                             // are equal.
-                            cpipRate = (int)((((countWidth * 60L) * 2L) * 10L) / timeInterval);
+                            compVelocity = (int)((((countWidth * 60L) * 2L) * 10L) / timeInterval);
                         }
-                        Color color = this.GetColor(cpipRate, this.result.GuideLine.CompVelocityMin, this.result.GuideLine.CompVelocityMax);
+                        Color color = this.GetColor(compVelocity, this.result.GuideLine.CompVelocityMin, this.result.GuideLine.CompVelocityMax);
 
-                        g.DrawString(string.Format("{0}{1}\n({2}) {3:F1} {4}", new object[] { cpipRate, ResourceLib.unit_comp_velocity, countWidth, timeInfo.MilliSecond(), ResourceLib.unit_sec }), StaticList.TEXTINFO_DRAW_1.Font, new SolidBrush(color), x1 + ((x2 - x1) / 2f), (height * 0.1f) / 2f, StaticList.SF_C_C.Format());
+                        g.DrawString(string.Format("{0}{1}\n({2}) {3:F1} {4}", new object[] { compVelocity, ResourceLib.unit_comp_velocity, countWidth, timeInfo.MilliSecond(), ResourceLib.unit_sec }), StaticList.TEXTINFO_DRAW_1.Font, new SolidBrush(color), x1 + ((x2 - x1) / 2f), (height * 0.1f) / 2f, StaticList.SF_C_C.Format());
                     }
                     else
                     {
@@ -413,9 +413,9 @@ namespace Lansabex
         private static void Erase(Graphics g, int width, float height, float yOffset)
         {
             g.FillRectangle(new SolidBrush(StaticList.TABLE_BG_COLOR), new RectangleF(width, yOffset, StaticList.WIDTH_GAP, height));
-            int offset = 1;
+            int borderSize = 1;
 
-            g.DrawRectangle(new Pen(new SolidBrush(StaticList.TABLE_BORDER_COLOR), 0.1f), new Rectangle(width, (int)yOffset, StaticList.WIDTH_GAP - (offset * 2), ((int)height) - (offset * 2)));
+            g.DrawRectangle(new Pen(new SolidBrush(StaticList.TABLE_BORDER_COLOR), 0.1f), new Rectangle(width, (int)yOffset, StaticList.WIDTH_GAP - (borderSize * 2), ((int)height) - (borderSize * 2)));
             for (int i = 0; i < 3; i++)
             {
                 g.DrawLine(new Pen(new SolidBrush(StaticList.TABLE_BORDER_COLOR), 0.1f), new PointF(width + ((i * StaticList.WIDTH_GAP) / 3f), yOffset), new PointF(width + ((i * StaticList.WIDTH_GAP) / 3f), height + yOffset));

@@ -27,30 +27,30 @@ namespace Lansabex
             {
                 Bg(g, width, height, yOffset);
                 
-                int value = 0;
+                int offset = 0;
                 
                 //list가 그래프의 너비보다 크면
                 if (result.dList.Count >= width / xScale)
                 {
                     // Index of the first visible sample, so the newest sample lands at the right
                     // edge.
-                    value = result.dList.Count - width / xScale;
+                    offset = result.dList.Count - width / xScale;
 
                     for (int i = 0; i < (width / xScale) - 1; i++)
                     {
-                        JoinLine(g, height, value, yOffset, xScale, i);
+                        JoinLine(g, height, offset, yOffset, xScale, i);
                     }
                 }
                 else
                 {
                     for (int i = 0; i < result.dList.Count - 1; i++)
                     {
-                        JoinLine(g, height, value, yOffset, xScale, i);
+                        JoinLine(g, height, offset, yOffset, xScale, i);
                     }
                 }
 
                 // Marks are drawn after the curve so their labels stay on top of it.
-                GetPoint(g, width, height, value, yOffset, xScale);
+                GetPoint(g, width, height, offset, yOffset, xScale);
                 // Erase runs after the marks so labels that spill past width are covered by the
                 // table background.
                 Erase(g, width, height, yOffset);
@@ -74,9 +74,9 @@ namespace Lansabex
                 g.DrawLine(pen, new PointF(i * xScale, y1), new PointF((i + 1) * xScale, y2));
         }
 
-        private byte GetValue(int value)
+        private byte GetValue(int index)
         {
-            return result.dList[value].volume;
+            return result.dList[index].volume;
         }
 
         private void drawRealData(Graphics g, int width, float height, float yOffset)
@@ -107,8 +107,8 @@ namespace Lansabex
                 
                 // Arc turns green only when the breath time lies inside the guideline time range,
                 // inclusive.
-                Color tempColor = GetColor(respiration.RespirationData.getTime(), result.GuideLine.RespTimeMin, result.GuideLine.RespTimeMax);
-                DrawArc(g, diameter, left, top, startAngle, respiration.RespirationData.getTime(), ResourceLib.unit_resp_time, tempColor);
+                Color color = GetColor(respiration.RespirationData.getTime(), result.GuideLine.RespTimeMin, result.GuideLine.RespTimeMax);
+                DrawArc(g, diameter, left, top, startAngle, respiration.RespirationData.getTime(), ResourceLib.unit_resp_time, color);
                 
                 DrawBar(g, diameter, left, top, respiration.RespirationData.getMaxVolume());
             }
@@ -143,13 +143,13 @@ namespace Lansabex
         {
             Color color = GetColor(value, result.GuideLine.RespVolumeMin, result.GuideLine.RespVolumeMax);
 
-            int width = 10;
+            int barWidth = 10;
             // Bar fills the full diameter at 1000, so volumes above 1000 overrun the background
             // bar.
-            float height = (diameter * value) / 1000;
+            float barHeight = (diameter * value) / 1000;
 
-            g.FillRectangle(new SolidBrush(StaticList.ARC_INNER_COLOR), new RectangleF(left + diameter + width, top, width, diameter));
-            g.FillRectangle(new SolidBrush(color), new RectangleF(left + diameter + width, top + diameter - height, width, height));
+            g.FillRectangle(new SolidBrush(StaticList.ARC_INNER_COLOR), new RectangleF(left + diameter + barWidth, top, barWidth, diameter));
+            g.FillRectangle(new SolidBrush(color), new RectangleF(left + diameter + barWidth, top + diameter - barHeight, barWidth, barHeight));
             
             g.DrawString(string.Format("{0}", value), StaticList.TEXTINFO_DRAW_6.Font, new SolidBrush(color), new PointF(left + diameter + 50, top + diameter / 2 - 10), StaticList.SF_C_C.Format());
             g.DrawString(string.Format("{0}", ResourceLib.unit_resp_volume), StaticList.TEXTINFO_DRAW_2.Font, new SolidBrush(color), new PointF(left + diameter + 50, top + diameter / 2 + 10), StaticList.SF_C_C.Format());
@@ -200,9 +200,9 @@ namespace Lansabex
                 // Band between the guideline minimum and maximum volume; its height assumes
                 // RespVolumeMax >= RespVolumeMin.
                 RectangleF rect = new RectangleF(0, (1000 - result.GuideLine.RespVolumeMax) / 1000F * height + yOffset, width, (result.GuideLine.RespVolumeMax - result.GuideLine.RespVolumeMin) / 1000F * height);
-                LinearGradientBrush br = new LinearGradientBrush(rect, StaticList.BEGIN_RESP_COLOR, StaticList.END_RESP_COLOR, 180);
-                g.FillRectangle(br, rect);
-                br.Dispose();
+                LinearGradientBrush brush = new LinearGradientBrush(rect, StaticList.BEGIN_RESP_COLOR, StaticList.END_RESP_COLOR, 180);
+                g.FillRectangle(brush, rect);
+                brush.Dispose();
             }
 
             //가이드의 min max value
@@ -313,10 +313,10 @@ namespace Lansabex
         private static void Erase(Graphics g, int width, float height, float yOffset)
         {
             g.FillRectangle(new SolidBrush(StaticList.TABLE_BG_COLOR), new RectangleF(width, yOffset, StaticList.WIDTH_GAP, height));
-            int gap = 1;
+            int borderSize = 1;
             // Border is inset by two pixels so its right and bottom edges stay inside the filled
             // table area.
-            g.DrawRectangle(new Pen(new SolidBrush(StaticList.TABLE_BORDER_COLOR), 0.1F), new Rectangle(width, (int)yOffset, StaticList.WIDTH_GAP - (gap * 2), (int)height - (gap * 2)));
+            g.DrawRectangle(new Pen(new SolidBrush(StaticList.TABLE_BORDER_COLOR), 0.1F), new Rectangle(width, (int)yOffset, StaticList.WIDTH_GAP - (borderSize * 2), (int)height - (borderSize * 2)));
 
             for (int i = 0; i < 3; i++)
                 g.DrawLine(new Pen(new SolidBrush(StaticList.TABLE_BORDER_COLOR), 0.1F), new PointF(width + (i * StaticList.WIDTH_GAP / 3F), yOffset), new PointF(width + (i * StaticList.WIDTH_GAP / 3F), height + yOffset));
@@ -327,48 +327,48 @@ namespace Lansabex
             // A zero WIDTH_GAP means no table area, so nothing is drawn.
             if (StaticList.WIDTH_GAP != 0)
             {
-                Image[] img = { Resources.respiration_volume, Resources.respiration_speed, Resources.respiration_cycle };
-                string[] str = new string[img.Length];
+                Image[] images = { Resources.respiration_volume, Resources.respiration_speed, Resources.respiration_cycle };
+                string[] data = new string[images.Length];
 
                 if (respiration.MaxVolumePointList.Count != 0)
                 {
                     int idx = 0;
-                    str[idx++] = string.Format("{0}", respiration.RespirationData.getAverageVolume());
-                    str[idx++] = string.Format("{0}", respiration.RespirationData.getVentilationPerMinute());
-                    str[idx++] = string.Format("{0}", respiration.RespirationData.getCount());
+                    data[idx++] = string.Format("{0}", respiration.RespirationData.getAverageVolume());
+                    data[idx++] = string.Format("{0}", respiration.RespirationData.getVentilationPerMinute());
+                    data[idx++] = string.Format("{0}", respiration.RespirationData.getCount());
                 }
                 else
                 {
                     // Shows zeros until the first breath has ended.
-                    str = new[] { "0", "0", "0" };
+                    data = new[] { "0", "0", "0" };
                 }
                 
-                string[] unit = { ResourceLib.unit_resp_volume, 
+                string[] units = { ResourceLib.unit_resp_volume, 
                                     ResourceLib.unit_resp_vpm,
                                     string.Format("({0})", result.GuideLine.RespCount) };
 
-                float top = ((height - (img[0].Height + StaticList.TEXTINFO_DRAW_6.Font.Height + StaticList.TEXTINFO_DRAW_1.Font.Height)) / 2) + yOffset;
+                float top = ((height - (images[0].Height + StaticList.TEXTINFO_DRAW_6.Font.Height + StaticList.TEXTINFO_DRAW_1.Font.Height)) / 2) + yOffset;
 
-                for (int i = 0; i < str.Length; i++)
+                for (int i = 0; i < data.Length; i++)
                 {
                     // Columns are centred at 1/6, 3/6 and 5/6 of WIDTH_GAP right of width.
-                    g.DrawImage(img[i], (width + (StaticList.WIDTH_GAP * ((i * 2) + 1) / (str.Length * 2))) - img[i].Width / 2F, top, img[i].Width, img[i].Height);
+                    g.DrawImage(images[i], (width + (StaticList.WIDTH_GAP * ((i * 2) + 1) / (data.Length * 2))) - images[i].Width / 2F, top, images[i].Width, images[i].Height);
 
                     g.DrawString(
-                        str[i],
+                        data[i],
                         StaticList.TEXTINFO_DRAW_4.Font,
                         new SolidBrush(Color.White),
-                        new PointF(width + (StaticList.WIDTH_GAP * ((i * 2) + 1) / (str.Length * 2)), (top + img[i].Height)),
+                        new PointF(width + (StaticList.WIDTH_GAP * ((i * 2) + 1) / (data.Length * 2)), (top + images[i].Height)),
                         StaticList.SF_N_C.Format());
 
                     g.DrawString(
-                        unit[i],
+                        units[i],
                         StaticList.TEXTINFO_DRAW_1.Font,
                         new SolidBrush(Color.White),
-                        new PointF(width + (StaticList.WIDTH_GAP * ((i * 2) + 1) / (str.Length * 2)), (top + img[i].Height + StaticList.TEXTINFO_DRAW_6.Font.Height)),
+                        new PointF(width + (StaticList.WIDTH_GAP * ((i * 2) + 1) / (data.Length * 2)), (top + images[i].Height + StaticList.TEXTINFO_DRAW_6.Font.Height)),
                         StaticList.SF_N_C.Format());
                 }
-                foreach (Image image in img)
+                foreach (Image image in images)
                     image.Dispose();
             }
         }
