@@ -29,9 +29,9 @@ namespace Lansabex
         int xGap = 5;
         int xMaxWidth = 80;
 
-        LineSytle S_L_OutLine = new LineSytle(Color.FromArgb(40, 255, 255, 255), 5f);
-        LineSytle S_L_YAxis = new LineSytle(Color.FromArgb(40, 255, 255, 255), 1);
-        LineSytle S_L_XAxis = new LineSytle(Color.FromArgb(40, 255, 255, 255), 1);
+        LineStyle S_L_OutLine = new LineStyle(Color.FromArgb(40, 255, 255, 255), 5f);
+        LineStyle S_L_YAxis = new LineStyle(Color.FromArgb(40, 255, 255, 255), 1);
+        LineStyle S_L_XAxis = new LineStyle(Color.FromArgb(40, 255, 255, 255), 1);
 
         TextStyle S_T_Title = new TextStyle(StaticList.TEXTINFO_DRAW_5.Font, Color.White);
         TextStyle S_T_YTitle = new TextStyle(StaticList.TEXTINFO_DRAW_3.Font, Color.Gray);  
@@ -87,20 +87,20 @@ namespace Lansabex
         }
 
         /// <summary>
-        /// yTickLength is the number of intervals, not a pixel length. There are yTickLength + 1
-        /// ticks, and a tick count of zero gives an infinite spacing.
+        /// yIntervals is the number of intervals. There are yIntervals + 1 ticks, and a count of
+        /// zero gives an infinite spacing.
         /// </summary>
-        public void YAxis(Graphics g, Size size, float yTickLength, float yMax)
+        public void YAxis(Graphics g, Size size, float yIntervals, float yMax)
         {
             PointF begin = new PointF(rectInner.X, rectInner.Y);
             PointF end = new PointF(rectInner.X, rectInner.Height + rectInner.Y);
 
-            float length = (end.Y - begin.Y) / yTickLength;
+            float length = (end.Y - begin.Y) / yIntervals;
 
             g.DrawLine(S_L_YAxis.Pen, begin, end);
 
             YTitle(g, size, 1);
-            YTick(g, ref begin, ref end, length, yTickLength, yMax);
+            YTick(g, ref begin, ref end, length, yIntervals, yMax);
         }
 
         /// <summary>
@@ -127,30 +127,30 @@ namespace Lansabex
         /// <summary>
         /// Horizontal grid lines across the plot at the same spacing as the Y ticks.
         /// </summary>
-        private void YStripLine(Graphics g, ref PointF begin, ref PointF end, float length, float yTickLength)
+        private void YStripLine(Graphics g, ref PointF begin, ref PointF end, float length, float yIntervals)
         {
-            for (float i = 0; i < yTickLength + 1; i++)
+            for (float i = 0; i < yIntervals + 1; i++)
             {
                 PointF beginLine = new PointF(begin.X, length * i + begin.Y);
-                PointF endline = new PointF(rectInner.Width + begin.X, length * i + begin.Y);
-                g.DrawLine(S_L_YAxis.Pen, beginLine, endline);
+                PointF endLine = new PointF(rectInner.Width + begin.X, length * i + begin.Y);
+                g.DrawLine(S_L_YAxis.Pen, beginLine, endLine);
             }
         }
 
         /// <summary>
-        /// Labels count down from the top: tick i shows (yTickLength - i) * yMax / yTickLength. For
+        /// Labels count down from the top: tick i shows (yIntervals - i) * yMax / yIntervals. For
         /// yMax 100 and 5 intervals that gives 100, 80, 60, 40, 20, 0.
         /// </summary>
-        private void YTick(Graphics g, ref PointF begin, ref PointF end, float length, float yTickLength, float yMax)
+        private void YTick(Graphics g, ref PointF begin, ref PointF end, float length, float yIntervals, float yMax)
         {
-            for (float i = 0; i < yTickLength + 1; i++)
+            for (float i = 0; i < yIntervals + 1; i++)
             {
                 PointF beginTick = new PointF(begin.X - yTickSize, length * i + begin.Y);
                 PointF endTick = new PointF(begin.X, length * i + begin.Y);
 
                 g.DrawLine(S_L_YAxis.Pen, beginTick, endTick);
                 StringFormat sf = StaticList.SF_C_F.Format();
-                g.DrawString(string.Format("{0}", ((yTickLength - i) * ((yMax / yTickLength)))), S_T_YLabel.Font, new SolidBrush(S_T_YLabel.Color), beginTick, sf);
+                g.DrawString(string.Format("{0}", ((yIntervals - i) * ((yMax / yIntervals)))), S_T_YLabel.Font, new SolidBrush(S_T_YLabel.Color), beginTick, sf);
             }
         }
 
@@ -173,10 +173,10 @@ namespace Lansabex
 
         private void XTitle(Graphics g, Size size)
         {
-            int kepOut = 0;
+            int keepOut = 0;
           
             StringFormat sf = StaticList.SF_C_C.Format();
-            g.DrawString(string.Format("{0}", collection.XTitle), S_T_XTitle.Font, new SolidBrush(S_T_XTitle.Color), new PointF(rectInner.Width / 2 + rectInner.X, size.Height - rectInner.Y /2 + kepOut ), sf);
+            g.DrawString(string.Format("{0}", collection.XTitle), S_T_XTitle.Font, new SolidBrush(S_T_XTitle.Color), new PointF(rectInner.Width / 2 + rectInner.X, size.Height - rectInner.Y /2 + keepOut ), sf);
         }
 
         private void XStripLine(Graphics g, ref PointF begin, ref PointF end, float length)
@@ -184,8 +184,8 @@ namespace Lansabex
             for (int i = 0; i < collection.list.Count + 1; i++)
             {
                 PointF beginLine = new PointF(begin.X + length * i, rectInner.Y);
-                PointF endline = new PointF(begin.X + length * i, begin.Y);
-                g.DrawLine(S_L_XAxis.Pen, beginLine, endline);
+                PointF endLine = new PointF(begin.X + length * i, begin.Y);
+                g.DrawLine(S_L_XAxis.Pen, beginLine, endLine);
             }
         }
 
@@ -280,9 +280,9 @@ namespace Lansabex
                             {
                                 if (flicker > interval)
                                 {                                    
-                                    Color bColor = Color.FromArgb(127, collection.list[i].color[0].R, collection.list[i].color[0].G, collection.list[i].color[0].B);
-                                    Color bColor2 = Color.FromArgb(127, collection.list[i].color[1].R, collection.list[i].color[1].G, collection.list[i].color[1].B);
-                                    using (LinearGradientBrush brush = new LinearGradientBrush(rect, bColor, bColor2, 90))
+                                    Color beginColor = Color.FromArgb(127, collection.list[i].color[0].R, collection.list[i].color[0].G, collection.list[i].color[0].B);
+                                    Color endColor = Color.FromArgb(127, collection.list[i].color[1].R, collection.list[i].color[1].G, collection.list[i].color[1].B);
+                                    using (LinearGradientBrush brush = new LinearGradientBrush(rect, beginColor, endColor, 90))
                                         g.FillRectangle(brush, rect);
                                 }
                                 else
@@ -418,7 +418,7 @@ namespace Lansabex
     /// <summary>
     /// Builds its Pen once, in the constructor, from the colour and width.
     /// </summary>
-    public class LineSytle
+    public class LineStyle
     {
         Color color;
         float width;
@@ -430,7 +430,7 @@ namespace Lansabex
 
         public Pen Pen { get { return pen; } set { pen = value; } }
 
-        public LineSytle(Color color, float width)
+        public LineStyle(Color color, float width)
         {
             this.color = color;
             this.width = width;
