@@ -125,11 +125,11 @@ namespace Lansabex
         {
             switch (c)
             {
-                case 0: return Ecg(waveState.rhythm, t, waveState.beatsPerSecond);
+                case ECG: return Ecg(waveState.rhythm, t, waveState.beatsPerSecond);
                 case 1:
                     double q = t * patientState.PR / 60.0;
                     q -= Math.Floor(q);
-                    return patientState.PR == 0 ? 0 : (float)(G(q, 0.25, 0.08) + 0.35 * G(q, 0.55, 0.07) - 0.4);
+                    return patientState.PR == 0 ? 0 : (float)(Gauss(q, 0.25, 0.08) + 0.35 * Gauss(q, 0.55, 0.07) - 0.4);
                 case 2: return (float)(0.8 * Math.Sin(2 * Math.PI * t * (double)patientState.RR / 60.0));
                 default:
                     // A shock: a biphasic pulse fading over 0.2 s.
@@ -146,7 +146,7 @@ namespace Lansabex
             switch (rhythm)
             {
                 case 1:
-                case 6: return (float)(0.15 * G(s, 0.08, 0.02) - 0.1 * G(s, 0.17, 0.008) + G(s, 0.2, 0.012) - 0.25 * G(s, 0.23, 0.01) + 0.3 * G(s, 0.4, 0.04));
+                case 6: return (float)(0.15 * Gauss(s, 0.08, 0.02) - 0.1 * Gauss(s, 0.17, 0.008) + Gauss(s, 0.2, 0.012) - 0.25 * Gauss(s, 0.23, 0.01) + 0.3 * Gauss(s, 0.4, 0.04));
                 case 2: return (float)(0.4 * Math.Sin(2 * Math.PI * 5 * t) * (0.6 + 0.4 * Math.Sin(2 * Math.PI * 0.7 * t)) + 0.2 * Math.Sin(2 * Math.PI * 7.3 * t));
                 case 3: return (float)(0.8 * Math.Sin(2 * Math.PI * 4 * t) * Math.Sin(2 * Math.PI * 0.3 * t));
                 case 4: return (float)(0.8 * Math.Sin(2 * Math.PI * t * beatsPerSecond));
@@ -154,7 +154,7 @@ namespace Lansabex
             }
         }
 
-        static double G(double x, double centre, double width)
+        static double Gauss(double x, double centre, double width)
         {
             return Math.Exp(-(x - centre) * (x - centre) / (2 * width * width));
         }
@@ -176,7 +176,7 @@ namespace Lansabex
                 if (!visible[c])
                     continue;
                 // Scale index 0 is 1/2, then X1, X2 .. X256; the lead sets the ECG size.
-                gain = c != 0 ? 1 : (parameter.scale == 0 ? 0.5f : 1 << (parameter.scale - 1)) * LEAD_GAIN[lead];
+                gain = c != ECG ? 1 : (parameter.scale == 0 ? 0.5f : 1 << (parameter.scale - 1)) * LEAD_GAIN[lead];
                 Pen pen = new Pen(COLORS[c], 2f);
                 e.Graphics.DrawString(text[c], Font, new SolidBrush(COLORS[c]), 2f, top);
                 for (int x = 1; x < trace[c].Length; x++)
