@@ -25,7 +25,7 @@ namespace Lansabex {
                 // Example: 500 columns, width 400, xScale 2 gives 200 visible columns and xOffset
                 // 300.
                 if (result.dList.Count >= width/xScale) xOffset = result.dList.Count - width/xScale;
-                GetPoint(g, width, height, xOffset, yOffset, xScale);
+                DrawPoints(g, width, height, xOffset, yOffset, xScale);
 
                 Erase(g, width, height, yOffset);
             }
@@ -40,7 +40,7 @@ namespace Lansabex {
 
                 // Scrolling ignores the data length and starts from xScroll columns, so the view
                 // stays where the user scrolled.
-                GetPoint(g, width, height, xScroll, yOffset, xScale);
+                DrawPoints(g, width, height, xScroll, yOffset, xScale);
 
                 Erase(g, width, height, yOffset);
             }
@@ -54,7 +54,7 @@ namespace Lansabex {
                 g.DrawLine(pen, new PointF(0, height / 2 + yOffset), new PointF(width, height / 2 + yOffset));
         }
 
-        private void GetPoint(Graphics g, int width, float height, int xOffset, float yOffset, int xScale) {
+        private void DrawPoints(Graphics g, int width, float height, int xOffset, float yOffset, int xScale) {
             // Walks rows newest first; rows left of the view get negative x and are still drawn
             // outside the area.
             for(int i = history.List.Count - 1; i > -1; i--) {

@@ -58,7 +58,7 @@ namespace Lansabex
                 // Order matters: markers and time bands are drawn over the trace, Erase then
                 // repaints the table strip right of width to cover anything that ran past it, and
                 // the dial and table go on top last.
-                this.GetPoint(g, width, height, offset, yOffset, xScale);
+                this.DrawPoints(g, width, height, offset, yOffset, xScale);
                 this.DrawTime(g, height, offset, xScale);
                 Erase(g, width, height, yOffset);
                 this.drawRealData(g, width, height, yOffset);
@@ -226,7 +226,7 @@ namespace Lansabex
                 }
                 // The same overlays as Drawing, shifted by xScroll so they stay aligned with the
                 // scrolled trace. The dial is not drawn here.
-                this.GetPoint(g, width, height, xScroll, yOffset, xScale);
+                this.DrawPoints(g, width, height, xScroll, yOffset, xScale);
                 this.DrawTime(g, height, xScroll, xScale);
                 Erase(g, width, height, yOffset);
                 this.DrawTable(g, width, height, yOffset);
@@ -277,7 +277,7 @@ namespace Lansabex
             return ((height * (value / max)) * ratio) + yOffset;
         }
 
-        private void GetPoint(Graphics g, int width, float height, int xOffset, float yOffset, int xScale)
+        private void DrawPoints(Graphics g, int width, float height, int xOffset, float yOffset, int xScale)
         {
             this.VelocityRange(g, width, height, yOffset);
 

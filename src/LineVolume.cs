@@ -50,7 +50,7 @@ namespace Lansabex
                 }
 
                 // Marks are drawn after the curve so their labels stay on top of it.
-                GetPoint(g, width, height, offset, yOffset, xScale);
+                DrawPoints(g, width, height, offset, yOffset, xScale);
                 // Erase runs after the marks so labels that spill past width are covered by the
                 // table background.
                 Erase(g, width, height, yOffset);
@@ -177,7 +177,7 @@ namespace Lansabex
                     }
                 }
 
-                GetPoint(g, width, height, xScroll, yOffset, xScale);
+                DrawPoints(g, width, height, xScroll, yOffset, xScale);
                 Erase(g, width, height, yOffset);
 
                 DrawTable(g, width, height, yOffset);
@@ -224,7 +224,7 @@ namespace Lansabex
             return height * (value / max) * ratio + yOffset;
         }
 
-        private void GetPoint(Graphics g, int width, float height, int xOffset, float yOffset, int xScale)
+        private void DrawPoints(Graphics g, int width, float height, int xOffset, float yOffset, int xScale)
         {
             for (int i = respiration.MaxVolumePointList.Count - 1; i > -1; i--)
             {
