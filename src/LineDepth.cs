@@ -326,7 +326,7 @@ namespace Lansabex
                         }
                         Color color = this.GetColor(compVelocity, this.result.GuideLine.CompVelocityMin, this.result.GuideLine.CompVelocityMax);
 
-                        g.DrawString(string.Format("{0}{1}\n({2}) {3:F1} {4}", new object[] { compVelocity, ResourceLib.unit_comp_velocity, countWidth, timeInfo.MilliSecond(), ResourceLib.unit_sec }), StaticList.TEXTINFO_DRAW_1.Font, new SolidBrush(color), x1 + ((x2 - x1) / 2f), (height * 0.1f) / 2f, StaticList.SF_C_C.Format());
+                        g.DrawString(string.Format("{0}{1}\n({2}) {3:F1} {4}", compVelocity, ResourceLib.unit_comp_velocity, countWidth, timeInfo.MilliSecond(), ResourceLib.unit_sec), StaticList.TEXTINFO_DRAW_1.Font, new SolidBrush(color), x1 + ((x2 - x1) / 2f), (height * 0.1f) / 2f, StaticList.SF_C_C.Format());
                     }
                     else
                     {
